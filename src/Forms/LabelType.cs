@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using EldeNia.Classes;
+using EldeNia.SQLite;
+
+
+namespace EldeNia.Forms
+{
+    /// <summary>
+    /// Label output target for reports.
+    /// </summary>
+    public enum LabelType { Sheet, Dymo }
+}
