@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using EldeNia.Controls;
-using System.Data.SqlClient;
+using System.Data.Common;
 using OCDBusinessData;
 
 namespace EldeNia.Classes
@@ -27,7 +27,7 @@ namespace EldeNia.Classes
         public void FillServiceCombo( OCDComboControl cbo )
         {
             cSimpleListItem itm;
-            SqlDataReader    rs = _App.Lookups.GetServices();
+            DbDataReader    rs = _App.Lookups.GetServices();
             cbo.Items.Clear();
             while (rs.Read())
             {
@@ -82,7 +82,7 @@ namespace EldeNia.Classes
         public void FillClassesCombo(OCDComboControl cbo, string firstItem, int firstItemId)
         {
             cClassListItem itm;
-            SqlDataReader rs = _App.CheckIn.GetClasses(true);
+            DbDataReader rs = _App.CheckIn.GetClasses(true);
             cbo.Items.Clear();
             while (rs.Read())
             {
@@ -233,7 +233,7 @@ namespace EldeNia.Classes
         {
             cSimpleListItem itm;
             cCheckinDataCollection itms = new cCheckinDataCollection();
-            SqlDataReader rs = _App.CheckIn.GetSmallGroups();
+            DbDataReader rs = _App.CheckIn.GetSmallGroups();
             cbo.Items.Clear();
 
             // Create the All choice

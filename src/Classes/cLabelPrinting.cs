@@ -179,7 +179,7 @@ namespace EldeNia.Classes
                 filename = System.IO.Path.GetTempFileName().Replace(".tmp", ".pdf");
 
                 // Letter page with margins in points: left 25, right 10, top 28, bottom 20.
-                Document doc = new Document(PageSize.LETTER,25f,10f,28f,20f);
+                Document doc = new Document(PageSize.Letter,25f,10f,28f,20f);
                 PdfWriter.GetInstance(doc, new System.IO.FileStream(filename, System.IO.FileMode.Create));
                 doc.Open();
 
@@ -196,7 +196,7 @@ namespace EldeNia.Classes
               // three.
               t.AutoFillEmptyCells = true;
               t.SetWidths(widths);
-              t.WidthPercentage = 100;
+              t.Width = 100;
               t.Border = 0;
 
               t.DefaultVerticalAlignment = 5;
@@ -229,7 +229,7 @@ namespace EldeNia.Classes
                 // Any failure is logged and an empty name is returned, which build3WidePDF treats
                 // as the error case.
                 errMessage = "We are sorry but an unexpected error has occured while generating the labels";
-                ExceptionLogger.LogExceptionToEventLog(ex);
+                _App.ErrorLog.LogError("cLabelPrinting.buildPDF", ex.ToString(), false);
                 return string.Empty;
             }
         }

@@ -121,7 +121,7 @@ namespace EldeNia.Classes
             }
             sb.AppendFormat("</tr>{0}", System.Environment.NewLine);
         }
-        public void InsertBlankLine(StringBuilder sb, ArrayList colPercents, string bgColor)
+        public void InsertBlankLine(StringBuilder sb, ArrayList colPercents, string bgColor = "")
         {
             sb.AppendFormat("<tr>{0}", System.Environment.NewLine);
             for (int i = 0; i < colPercents.Count; i++)

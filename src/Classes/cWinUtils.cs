@@ -128,7 +128,7 @@ namespace EldeNia.Classes {
                 if (_AppName.Length == 0) {
                     // The folder and the last extension are removed. For example,
                     // C:\App\ocd.main.exe gives ocd.main.
-                    _AppName = FullAppName.Substring(FullAppName.LastIndexOf("\\") + 1);
+                    _AppName = FullAppName.Substring(FullAppName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     _AppName = _AppName.Substring(0, _AppName.LastIndexOf("."));
                 }
                 return _AppName;
@@ -156,8 +156,8 @@ namespace EldeNia.Classes {
             get {
                 if (_AppPath.Length == 0) {
                     _AppPath = FullAppName;
-                    // Keeps the trailing backslash, so a file name can be appended directly.
-                    _AppPath = _AppPath.Substring(0, _AppPath.LastIndexOf("\\") + 1);
+                    // Keeps the trailing separator, so a file name can be appended directly.
+                    _AppPath = _AppPath.Substring(0, _AppPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 }
                 return _AppPath;
             }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using EldeNia.Classes;
-using EldeNia.SQLite;
 
 
 namespace EldeNia.Forms

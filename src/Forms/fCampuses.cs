@@ -1,4 +1,3 @@
-using EldeNia.Reports.iTextReports;
 using EldeNia.Utilities;
 using System;
 using System.ComponentModel;
@@ -457,9 +456,9 @@ namespace EldeNia.Forms
                 // Popup a demographics wizard form for the selected campus.
                 // --------------------------------------------------------------------
                 int nID          = Convert.ToInt32(dr.Cells[_IDCol].Value.ToString());
-                // The demographics form receives the value from the Address1 column as its campus
+                // The demographics form receives the value from the Description column as its campus
                 // name.
-                string strCampus = dr.Cells[_Address1Col].Value.ToString();
+                string strCampus = dr.Cells[_DescriptionCol].Value.ToString();
 
                 fCampusDemographics cDemo = new fCampusDemographics();
                 cDemo.Populate(_App);

@@ -42,9 +42,9 @@ namespace EldeNia.Forms
             this.grvStatus = new System.Windows.Forms.DataGridView();
             this.lblRecords = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.dtpStartDate = new EldeNia.Controls.TELDADORCalendar();
-            this.dtpEndDate = new EldeNia.Controls.TELDADORCalendar();
-            this.cboCampus = new EldeNia.Controls.TELDADORComboControl();
+            this.dtpStartDate = new EldeNia.Controls.OCDCalendar();
+            this.dtpEndDate = new EldeNia.Controls.OCDCalendar();
+            this.cboCampus = new EldeNia.Controls.OCDComboControl();
             this.label5 = new System.Windows.Forms.Label();
             this.popupGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuBaseExportEntireGrid = new System.Windows.Forms.ToolStripMenuItem();
@@ -347,9 +347,9 @@ namespace EldeNia.Forms
         private System.Windows.Forms.DataGridView grvStatus;
         private System.Windows.Forms.Label lblRecords;
         private System.Windows.Forms.Label label2;
-        private EldeNia.Controls.TELDADORCalendar dtpEndDate;
-        private EldeNia.Controls.TELDADORCalendar dtpStartDate;
-        private EldeNia.Controls.TELDADORComboControl cboCampus;
+        private EldeNia.Controls.OCDCalendar dtpEndDate;
+        private EldeNia.Controls.OCDCalendar dtpStartDate;
+        private EldeNia.Controls.OCDComboControl cboCampus;
         private System.Windows.Forms.Label label5;
         protected System.Windows.Forms.ContextMenuStrip popupGrid;
         private System.Windows.Forms.ToolStripMenuItem mnuBaseExportEntireGrid;

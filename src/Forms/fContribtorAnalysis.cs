@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using EldeNia;
 using EldeNia.Classes;
 
-using TELDADORBusinessLayer;
+using OCDBusinessData;
 
 
 

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -323,7 +323,7 @@ namespace EldeNia.Forms
 
             int depositId = Convert.ToInt32(row.Cells[_IdCol].Value.ToString());
             string batchDate = row.Cells[_BatchDateCol].Value.ToString();
-            SqlDataReader dr = null;
+            DbDataReader dr = null;
             StringBuilder sbBody = new StringBuilder(1000);
             int recCount = 0;
             string resultMessage = string.Empty;
@@ -424,7 +424,7 @@ namespace EldeNia.Forms
 
             int depositId = Convert.ToInt32(row.Cells[_IdCol].Value.ToString());
             string batchDate = row.Cells[_BatchDateCol].Value.ToString();
-            SqlDataReader dr = null;
+            DbDataReader dr = null;
             StringBuilder sbBody = new StringBuilder(1000);
             int recCount = 0;
             string resultMessage = string.Empty;

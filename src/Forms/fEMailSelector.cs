@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using OCDBusinessData;
-using EldeNia.Objects;
 using EldeNia.Controls;
 
 namespace EldeNia.Forms

@@ -31,6 +31,7 @@ namespace EldeNia.Forms
         public fUserRoles()
         {
             InitializeComponent();
+            this.FormClosing += (s, e) => { if (!e.Cancel && Tag != null) _App.FormStack.RemoveFormFromStack(Tag.ToString()); };
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using EldeNia.Classes;
-using Mapping = EldeNia.MapServices;
-using EldeNia.SQLite;
 
 namespace EldeNia.Forms
 {

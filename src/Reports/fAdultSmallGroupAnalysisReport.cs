@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Net;
 using EldeNia.Forms;
 
@@ -193,7 +193,7 @@ namespace EldeNia.Reports {
     #region New Attendees
     // New Attendees
     private void runReportNewAttendees () {
-      SqlDataReader dtb;
+      DbDataReader dtb;
       StringBuilder SB = new StringBuilder(1000);
       int RecordsListed = 0;
       string FooterText = string.Empty;
@@ -296,7 +296,7 @@ namespace EldeNia.Reports {
 
     #region QuickCount
     private void runReportQuickCount() {
-      SqlDataReader dtb;
+      DbDataReader dtb;
       StringBuilder SB = new StringBuilder(1000);
       int RecordsListed = 0;
       string FooterText = string.Empty;

@@ -5,8 +5,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using EldeNia.Printer;
-using EldeNia.Data;
 
 namespace EldeNia.Reports
 {

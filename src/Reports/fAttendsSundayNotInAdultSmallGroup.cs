@@ -66,7 +66,7 @@ namespace EldeNia.Reports
       }
       private void runReport()
       {
-         System.Data.SqlClient.SqlDataReader sqlreader;
+         System.Data.Common.DbDataReader sqlreader;
          StringBuilder reportstring = new StringBuilder(1000);
          int total = 0;
          string resultmessage = string.Empty;
@@ -186,7 +186,7 @@ namespace EldeNia.Reports
       }
       private void runReportAsExcel()
       {
-         System.Data.SqlClient.SqlDataReader sqlreader;
+         System.Data.Common.DbDataReader sqlreader;
          StringBuilder reportstring = new StringBuilder(1000);
          int total = 0;
          string resultmessage = string.Empty;

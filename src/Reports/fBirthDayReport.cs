@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.ComponentModel;
 using System.Drawing;
 using System.Collections;
@@ -171,7 +171,7 @@ namespace EldeNia.Reports
             try
             {
 
-                SqlDataReader dr = _App.CheckIn.BirthDayReport(calStartDate.SelectionStart, calEndDate.SelectionStart, getSelectedClasses(true));
+                DbDataReader dr = _App.CheckIn.BirthDayReport(calStartDate.SelectionStart, calEndDate.SelectionStart, getSelectedClasses(true));
 
                 while (dr.Read())
                 {

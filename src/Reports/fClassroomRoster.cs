@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Net;
 using EldeNia.Classes;
 using System.Data;
@@ -113,7 +113,7 @@ namespace EldeNia.Reports
         private void runReport(cSimpleListItem serviceItem, cClassListItem classItem, int preschool, bool all)
         {
             //Find the data
-            SqlDataReader r;
+            DbDataReader r;
             StringBuilder sb = new StringBuilder(1000);
             int x = 0;
             string s = string.Empty;

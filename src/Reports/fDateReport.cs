@@ -282,7 +282,7 @@ namespace EldeNia.Reports{
 			//Count the rows
 			i = _dt.Rows.Count;
 
-			Document document = new Document(PageSize.LETTER, 10, 10, 10, 10);
+			Document document = new Document(PageSize.Letter, 10, 10, 10, 10);
 			try {
 				//Delete the document if it exists
 				if (File.Exists(reportFile)) File.Delete(reportFile);
@@ -347,7 +347,7 @@ namespace EldeNia.Reports{
 				int[] widths1 = { 50, 50 };
 				table.SetWidths(widths1);
 				table.Cellpadding = 2;
-				table.WidthPercentage = 100;
+				table.Width = 100;
 				table.Border = 0;
 				table.DefaultVerticalAlignment = Element.ALIGN_TOP;
 
@@ -358,7 +358,7 @@ namespace EldeNia.Reports{
 				cell.Header = true;
 				cell.Border = 0;
 				cell.HorizontalAlignment = Element.ALIGN_CENTER;
-				cell.BackgroundColor = new iTextSharp.text.Color(192, 192, 192); 
+				cell.BackgroundColor = new iTextSharp.text.BaseColor(192, 192, 192); 
 				table.AddCell(cell); 
 
 				//Add a header to the table - Title 2

@@ -247,7 +247,7 @@ namespace EldeNia.Reports
 			r = _dt.Rows.Count;
 
 			// Letter page with 10-point margins on every side.
-			Document document = new Document(PageSize.LETTER, 10f, 10f, 10f, 10f);
+			Document document = new Document(PageSize.Letter, 10f, 10f, 10f, 10f);
 			try
 			{
 				// Any earlier report file is removed before a new stream is opened on the same
@@ -317,7 +317,7 @@ namespace EldeNia.Reports
 
 				mainTable.SetWidths(colWidths);
                 mainTable.Cellpadding = 2;
-                mainTable.WidthPercentage = 100;
+                mainTable.Width = 100;
                 mainTable.Border = Table.NO_BORDER;
                 mainTable.DefaultVerticalAlignment = Element.ALIGN_TOP;
 
@@ -329,7 +329,7 @@ namespace EldeNia.Reports
                 cell.Header = true;
                 cell.Border = Table.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
-                cell.BackgroundColor = new iTextSharp.text.Color(192, 192, 192);
+                cell.BackgroundColor = new iTextSharp.text.BaseColor(192, 192, 192);
 
     			mainTable.AddCell(cell);
 

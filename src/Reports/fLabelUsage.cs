@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -172,7 +172,7 @@ namespace EldeNia.Reports
 
             // The campus id comes from the combo's ValueMember "Id". fillCombos selects index 0,
             // so a value exists whenever the lookup returned at least one campus.
-            SqlDataReader dr = _App.CheckIn.LabelUsage(calPicker.SelectionStart.Date, Convert.ToInt32(cboCampus.SelectedValue));
+            DbDataReader dr = _App.CheckIn.LabelUsage(calPicker.SelectionStart.Date, Convert.ToInt32(cboCampus.SelectedValue));
             while (dr.Read())
             {
                 RecordCount++;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using EldeNia.Forms;
 using EldeNia.Classes;
 using System.Collections;
-using System.Data.SqlClient;
+using System.Data.Common;
 
 namespace EldeNia.Reports
 {
@@ -48,7 +48,7 @@ namespace EldeNia.Reports
     }
     private void runReport(cSimpleListItem serviceItem)
     {
-      SqlDataReader dgrResults;
+      DbDataReader dgrResults;
 
       StringBuilder resultsData = new StringBuilder(1000);
       int rowCount = 0;

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using EldeNia.Forms;
 using System.Collections;
-using System.Data.SqlClient;
+using System.Data.Common;
 
 namespace EldeNia.Reports
 {
@@ -40,7 +40,7 @@ namespace EldeNia.Reports
 
     private void runReport()
     {
-      SqlDataReader dr;
+      DbDataReader dr;
 
       StringBuilder resultsData = new StringBuilder(1000);
       int rowCount = 0;

@@ -1,12 +1,13 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using EldeNia.Classes;
 using EldeNia.Forms;
+using EldeNia.Utilities;
 
 namespace EldeNia.Reports
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Text;
 using System.Windows.Forms;
 
@@ -38,7 +38,7 @@ namespace EldeNia.Reports
 
         private void runReport()
         {
-            SqlDataReader dr;
+            DbDataReader dr;
             StringBuilder output = new StringBuilder(1000); // set the starting capacity
             int nRecords = 0;
             string sResultMsg = String.Empty; ;

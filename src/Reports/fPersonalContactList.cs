@@ -200,7 +200,7 @@ namespace EldeNia.Reports
 
             counter = PeopleGrid.SelectedRows.Count;
 
-            Document myDoc = new Document(PageSize.LETTER, 10, 10, 10, 10);
+            Document myDoc = new Document(PageSize.Letter, 10, 10, 10, 10);
             try
             {
                 // The fixed output file is removed first so each run starts from a new document.

@@ -77,7 +77,7 @@ namespace EldeNia.Reports
         private void runReport(cSimpleListItem serviceItem)
         {
             bool print_line = false;
-            System.Data.SqlClient.SqlDataReader reader;
+            System.Data.Common.DbDataReader reader;
             StringBuilder sb = new StringBuilder(1000);
             int prechool_count = 0;
             int elementary_count = 0;

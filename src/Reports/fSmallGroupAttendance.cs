@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -75,7 +75,7 @@ namespace EldeNia.Reports
         /// </summary>
         private void runReport(cSimpleListItem smallGroupItem, cSimpleListItem classItem, bool all)
         {
-            SqlDataReader dr;
+            DbDataReader dr;
             StringBuilder myHTML = new StringBuilder(1000); //build the output report.
             int counter = 0;
             string displayMessage = string.Empty;

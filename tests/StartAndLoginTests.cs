@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Windows.Forms;
+using EldeNia.Forms;
+using Xunit;
+
+namespace EldeNia.Tests
+{
+    /// <summary>
+    /// The start as Program runs it: the database check, the login tries and the main window.
+    /// </summary>
+    public class StartAndLoginTests
+    {
+        [Fact]
+        public void SeededUserLogsInAndSeesTheMainWindowWithTheMenusOfItsRoles()
+        {
+            var ui = new UiDriver();
+            bool peopleEnabled = false;
+            ui.Run(f =>
+            {
+                if (f is fLogin) { UiDriver.LogIn(f, "admin", "admin"); return true; }
+                if (f is fMain) peopleEnabled = UiDriver.Menu(f, "mnuFilePeople").Enabled;
+                return UiDriver.CloseMain(f);
+            });
+            Assert.Single(ui.Seen.OfType<fMain>());
+            Assert.Equal("admin", ui.App.Settings.UserId);
+            Assert.True(peopleEnabled);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndTheNextTryMayLogIn()
+        {
+            var ui = new UiDriver();
+            int tries = 0;
+            ui.Run(f =>
+            {
+                if (f is fLogin) { UiDriver.LogIn(f, "admin", ++tries == 1 ? "wrong" : "admin"); return true; }
+                return UiDriver.CloseMain(f);
+            });
+            Assert.Equal(2, tries);
+            Assert.Contains("The user id or password is not valid", ui.Messages);
+            Assert.Single(ui.Seen.OfType<fMain>());
+        }
+
+        [Fact]
+        public void ThreeWrongPasswordsDenyAccess()
+        {
+            var ui = new UiDriver();
+            ui.Run(f =>
+            {
+                if (f is fLogin) { UiDriver.LogIn(f, "admin", "wrong"); return true; }
+                return false;
+            });
+            Assert.Equal(3, ui.Seen.OfType<fLogin>().Count());
+            Assert.Equal("Sorry ... access is denied", ui.Messages.Last());
+            Assert.Empty(ui.Seen.OfType<fMain>());
+        }
+
+        [Fact]
+        public void CancelEndsTheLoginAtOnce()
+        {
+            var ui = new UiDriver();
+            ui.Run(f =>
+            {
+                if (f is fLogin) { UiDriver.Click(f, "btnCancel"); return true; }
+                return false;
+            });
+            Assert.Single(ui.Seen.OfType<fLogin>());
+            Assert.Empty(ui.Messages);
+            Assert.Empty(ui.Seen.OfType<fMain>());
+        }
+    }
+}
