@@ -204,8 +204,8 @@ namespace OCDBusinessData
                 labelType, familyNumber == 0 ? (object)null : familyNumber, personId == 0 ? (object)null : personId, serviceId == 0 ? (object)null : serviceId, machineName, CampusId <= 0 ? (object)null : CampusId, userId);
         }
             /// <summary>
-        /// Families that may be the one being added: same last name, or same first address line
-        /// and zip.
+        /// Families that may be the one being added: someone with the last name at the same first
+        /// address line or zip (as cPersonManager.MatchingFamiliesExist finds them).
         /// </summary>
         public DataTable GetMatchingFamilies(string lastName, string address1, string zip)
         {
@@ -214,8 +214,8 @@ namespace OCDBusinessData
                 " coalesce((select string_agg(p.firstname, ' & ' order by p.personid) from person p where p.familynumber = f.familynumber and p.familyrelationid in " + ParentRelations + "), '') as \"Parents\"," +
                 " coalesce(a.address1, '') as \"Address\", coalesce(a.city, '') as \"City\", coalesce(a.zip, '') as \"Zip\"" +
                 " from family f left join lateral (select * from address ad where ad.familynumber = f.familynumber order by ad.addressid desc limit 1) a on true" +
-                " where (@p0 <> '' and (lower(f.familyname) = lower(@p0) or f.familynumber in (select familynumber from person where lower(lastname) = lower(@p0))))" +
-                " or (@p1 <> '' and lower(a.address1) = lower(@p1) and coalesce(a.zip, '') = @p2)" +
+                " where f.familynumber in (select p.familynumber from person p join address ad on ad.familynumber = p.familynumber" +
+                " where lower(p.lastname) = lower(@p0) and (lower(ad.address1) = lower(@p1) or left(ad.zip, 5) = left(@p2, 5)))" +
                 " order by f.familyname, f.familynumber", (lastName ?? string.Empty).Trim(), (address1 ?? string.Empty).Trim(), (zip ?? string.Empty).Trim());
         }
     }

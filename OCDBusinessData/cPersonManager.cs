@@ -136,6 +136,8 @@ namespace OCDBusinessData
         {
             if (!Update(p))
                 return false;
+            if (pf.FamilyId == 0 && f != null)
+                pf.FamilyId = f.FamilyId;
             try
             {
                 _Database.Execute("update personfamily set familyrelationid = @p2, lastupdate = localtimestamp, userid = @p3 where personid = @p0 and familynumber = @p1",
@@ -360,16 +362,19 @@ namespace OCDBusinessData
 
         /// <summary>
         /// The people search: PersonId, FamilyId, FamilyNumber, LastName, FirstName,
-        /// PreferredName, then text columns the search box filters on (status, optionally
-        /// address, contacts, groups, the date of the chosen type, last attended). Column names
-        /// have no spaces: the search builds a row filter from them.
+        /// PreferredName, then text columns the search box filters on (status, relation, bar code,
+        /// the bank accounts a check scan reads, optionally
+        /// address, contacts, groups, the date of the chosen type, last attended). Every column is
+        /// text and no name has a space: the searches (fPeople from column 2, fNewFamilyMember
+        /// from column 0) build a LIKE row filter over them.
         /// </summary>
         public DataTable GetPeople(bool address, bool contact, bool group, int dateTypeId, string userId, string statusIds, bool includeLastAttended)
         {
             StringBuilder sql = new StringBuilder(
-                "select p.personid as \"PersonId\", pf.familynumber as \"FamilyId\", pf.familynumber::text as \"FamilyNumber\", p.lastname as \"LastName\", " +
+                "select p.personid::text as \"PersonId\", pf.familynumber::text as \"FamilyId\", pf.familynumber::text as \"FamilyNumber\", p.lastname as \"LastName\", " +
                 "p.firstname as \"FirstName\", p.nickname as \"PreferredName\", coalesce(s.description, '') as \"Status\", coalesce(r.description, '') as \"Relation\", " +
-                "p.barcode as \"BarCode\"");
+                "p.barcode as \"BarCode\", coalesce((select string_agg(ga.accountnumber, ' ') from givingunitperson gu join givingunitaccount ga on ga.givingunitid = gu.givingunitid " +
+                "where gu.personid = p.personid and gu.enddate > current_date), '') as \"CheckAccounts\"");
             if (address)
                 sql.Append(", coalesce(a.address1, '') as \"Address1\", coalesce(a.address2, '') as \"Address2\", coalesce(a.city, '') as \"City\", " +
                     "coalesce(a.state, '') as \"State\", coalesce(a.zip, '') as \"Zip\"");
@@ -406,7 +411,7 @@ namespace OCDBusinessData
                   "and (coalesce(l.codekey, '') <> 'Private' or lower(c.userid) = lower(@p1)))"
                 : "f.checkincomment ilike '%' || @p0 || '%'";
             return _Database.GetDataTable(
-                "select p.personid as \"PersonId\", pf.familynumber as \"FamilyId\", pf.familynumber::text as \"FamilyNumber\", p.lastname as \"LastName\", " +
+                "select p.personid::text as \"PersonId\", pf.familynumber::text as \"FamilyId\", pf.familynumber::text as \"FamilyNumber\", p.lastname as \"LastName\", " +
                 "p.firstname as \"FirstName\", p.nickname as \"PreferredName\", coalesce(s.description, '') as \"Status\", " +
                 (peopleComments ? "coalesce((select string_agg(c.comment, ' | ') from personcomment c where c.personid = p.personid and c.comment ilike '%' || @p0 || '%'), '')"
                                 : "f.checkincomment") + " as \"Comment\" " +
@@ -602,8 +607,9 @@ namespace OCDBusinessData
                 "union select personid, k2 from k where k2 in (select k2 from k where k2 is not null group by k2 having count(*) > 1)) " +
                 "select p.personid as \"PersonId\", p.familynumber as \"FamilyId\", p.familynumber::text as \"FamilyNumber\", p.lastname as \"LastName\", " +
                 "p.firstname as \"FirstName\", p.nickname as \"PreferredName\", coalesce(to_char(p.birthdate, 'MM/DD/YYYY'), '') as \"BirthDate\", " +
-                "coalesce(s.description, '') as \"Status\", p.createdate as \"Entered\", d.dkey as \"DuplicateKey\" " +
-                "from d join person p on p.personid = d.personid left join lookup s on s.lookupid = p.churchstatusid order by d.dkey, p.personid");
+                "coalesce(s.description, '') as \"Status\", p.createdate as \"Entered\", x.keys as \"DuplicateKey\" " +
+                "from (select personid, string_agg(dkey, '; ' order by dkey) as keys, min(dkey) as firstkey from d group by personid) x " +
+                "join person p on p.personid = x.personid left join lookup s on s.lookupid = p.churchstatusid order by x.firstkey, p.personid");
         }
     }
 }

@@ -665,6 +665,11 @@ create table givingaccountrecord (
     amount          numeric(12,2) not null,
     unique (givingrecordid, givingaccountid)
 );
+
+-- The History buttons of Deposits and of the person's Giving / Contributions tabs read these.
+create trigger deposit_audit after insert or update or delete on deposit for each row execute function audit_row('tblDeposit', 'depositid');
+create trigger givingrecord_audit after insert or update or delete on givingrecord for each row execute function audit_row('tblGivingRecord', 'givingrecordid');
+create trigger givingunitperson_audit after insert or update or delete on givingunitperson for each row execute function audit_row('tblGivingUnitPerson', 'givingunitpersonid');
 -- General setup: group types, groups (persons join them through persongroup.groupid, 10-people),
 -- and the numeric user key that User Maintenance and User Roles pass around.
 

@@ -197,7 +197,11 @@ namespace EldeNia.Forms
                     _App.WinUtils.MessageOK(feedback, "Associate Account Error");
             }
 
+            // The next gift starts with no giving unit, so it cannot land on this one by mistake.
             txtScan.Text = string.Empty;
+            txtName.Text = string.Empty;
+            grvUnits.DataSource = null;
+            selectUnit(0);
             clearGift();
             getUndeposited();
             _App.FormUtils.ResetSelectedRow(rec.GivingRecordId.ToString(), 0, grvUndeposited);

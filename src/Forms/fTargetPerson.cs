@@ -54,6 +54,7 @@ namespace EldeNia.Forms
                 ? _App.PersonManager.GivingUnitManager.Search(txtName.Text)
                 : _App.PersonManager.FindPersonsByName(txtName.Text);
             _App.FormUtils.FormatAndFillGrid(grvResults, dt, DataGridViewAutoSizeColumnsMode.DisplayedCells);
+            if (grvResults.Rows.Count > 0) grvResults.Rows[0].Selected = true;
             lblRecords.Text = string.Format("{0} Records", grvResults.Rows.Count);
         }
 
