@@ -99,7 +99,8 @@ namespace OCDBusinessData
         }
 
         /// <summary>
-        /// The parents of a family for the edit-family wizard (column order fixed by the form).
+        /// The parents (members that are not a child or a guest child) of a family for the
+        /// edit-family wizard (column order fixed by the form).
         /// </summary>
         public DataTable GetParentsForCheckInEdit(string familyNumber)
         {
@@ -107,11 +108,12 @@ namespace OCDBusinessData
                 "select p.personid as \"PersonId\", p.lastname as \"LastName\", p.firstname as \"FirstName\", p.nickname as \"PreferredName\", p.gender as \"Gender\", " +
                 "p.checkinrights as \"CheckInRights\", coalesce(r.description, '') as \"Relationship\", p.lastname as \"OrigLastName\", p.firstname as \"OrigFirstName\" " +
                 "from personfamily pf join person p on p.personid = pf.personid left join lookup r on r.lookupid = pf.familyrelationid " +
-                "where pf.familynumber = @p0 and coalesce(r.codekey, '') <> 'Child' order by p.personid", number(familyNumber));
+                "where pf.familynumber = @p0 and coalesce(r.codekey, '') not in ('Child', 'Guest') order by p.personid", number(familyNumber));
         }
 
         /// <summary>
-        /// The children of a family for the edit-family wizard: ChildId through BirthDate, twelve
+        /// The children (relation Child or Guest) of a family for the edit-family wizard: ChildId
+        /// through BirthDate, twelve
         /// columns in the order the form's grid has them. Youth check-in shows the children's
         /// school grade in place of the class.
         /// </summary>
@@ -127,7 +129,7 @@ namespace OCDBusinessData
                 allergyIds + " as \"AllergyIds\", " + allergies + " as \"Allergies\", " + allergyIds + " as \"OriginalAllergyIds\", " +
                 "coalesce(to_char(p.birthdate, 'MM/DD/YYYY'), '') as \"BirthDate\" " +
                 "from personfamily pf join person p on p.personid = pf.personid join lookup r on r.lookupid = pf.familyrelationid " +
-                "where pf.familynumber = @p0 and r.codekey = 'Child' order by p.birthdate, p.firstname", number(familyNumber));
+                "where pf.familynumber = @p0 and r.codekey in ('Child', 'Guest') order by p.birthdate, p.firstname", number(familyNumber));
         }
     }
 }

@@ -42,16 +42,6 @@ namespace OCDBusinessData
             return split;
         }
 
-        public Dictionary<int, decimal> GetSplit(int givingRecordId)
-        {
-            Dictionary<int, decimal> split = new Dictionary<int, decimal>();
-            using (var dr = _Database.GetReader("select givingaccountid, amount from givingaccountrecord where givingrecordid = @p0", givingRecordId))
-            {
-                while (dr.Read()) split[dr.GetInt32(0)] = dr.GetDecimal(1);
-            }
-            return split;
-        }
-
         /// <summary>Replaces the stored split of a gift.</summary>
         public void Save(int givingRecordId, Dictionary<int, decimal> split)
         {

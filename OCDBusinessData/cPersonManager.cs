@@ -92,6 +92,8 @@ namespace OCDBusinessData
                     f.FamilyId, s(p.FirstName), s(p.MiddleName), s(p.LastName), s(p.PreferredName), s(p.Suffix), s(p.Title), s(p.Gender), genderId(p.Gender),
                     p.ChurchStatusId, p.MaritalStatusId, p.DirectoryId, p.SchoolGradeId, pf.FamilyRelationId, p.ClassId, p.SmallGroupId, p.PreferredServiceId,
                     p.CampusId, p.CampusCoreNumber, p.CheckInRights, p.AdultSmallGroupAdmin, s(p.BarCode), p.UserId));
+                // A family added without a name takes the last name of its first person.
+                _Database.Execute("update family set familyname = @p1 where familynumber = @p0 and familyname = ''", f.FamilyId, s(p.LastName));
                 pf.PersonId = p.PersonId;
                 pf.FamilyId = f.FamilyId;
                 pf.PersonFamilyId = Convert.ToInt32(_Database.GetSingleValue(
@@ -278,7 +280,16 @@ namespace OCDBusinessData
         }
 
         /// <summary>
-        /// Creates a new family (named after the person) and moves the person into it. familyId,
+        /// A person who leaves a family leaves its giving units (givingunitperson ends today).
+        /// </summary>
+        private void endGivingUnits(int personId, string userId)
+        {
+            _Database.Execute("update givingunitperson set enddate = current_date, lastupdate = localtimestamp, userid = @p1 where personid = @p0 and enddate > current_date", personId, userId);
+        }
+
+        /// <summary>
+        /// Creates a new family (named after the person) and moves the person into it; the
+        /// person's giving unit memberships end. familyId,
         /// fi and fn get the new family number; on failure fn gets the error.
         /// </summary>
         public bool MoveToNewFamily(string userId, int personId, ref int familyId, ref string fi, ref string fn)
@@ -299,6 +310,7 @@ namespace OCDBusinessData
                 if (relation == 0)
                     _Database.Execute("insert into personfamily (personid, familynumber, familyrelationid, userid) select @p0, @p1, @p2, @p3 where not exists (select 1 from personfamily where personid = @p0 and familynumber = @p1)", personId, f.FamilyId, relation, userId);
                 _Database.Execute("update person set familynumber = @p1, userid = @p2, lastupdate = localtimestamp where personid = @p0", personId, f.FamilyId, userId);
+                endGivingUnits(personId, userId);
                 familyId = f.FamilyId;
                 fi = f.FamilyNumber;
                 fn = f.FamilyNumber;
@@ -319,6 +331,7 @@ namespace OCDBusinessData
             {
                 _Database.Execute("delete from personfamily where personid = @p0 and familynumber = @p1", personId, oldFamilyId);
                 resetFirstFamily(personId, userId);
+                endGivingUnits(personId, userId);
                 return true;
             }
             catch (Exception ex)
@@ -433,11 +446,10 @@ namespace OCDBusinessData
         }
 
         /// <summary>
-        /// The person's e-mail addresses, each followed by ";". emailOrdering is the
-        /// EmailOrderingType: 0 home only, 1 work only, 2 home else work, 3 work else home, 4 both.
+        /// The person's e-mail addresses, each followed by ";", in the order emailOrdering asks for.
         /// Persons whose status is not in statusIds (comma list; empty = all) give nothing.
         /// </summary>
-        public string GetEmailAddresses(int personId, int emailOrdering, string statusIds)
+        public string GetEmailAddresses(int personId, EmailOrderingType emailOrdering, string statusIds)
         {
             DataTable t = _Database.GetDataTable("select l.codekey, c.contact from person p join personcontact c on c.personid = p.personid " +
                 "join lookup l on l.lookupid = c.contacttypeid where p.personid = @p1 and l.codekey in ('HomeEmail', 'WorkEmail') and c.contact <> '' and " + statusFilter("p") +
@@ -447,10 +459,10 @@ namespace OCDBusinessData
                 (r[0].ToString() == "HomeEmail" ? home : work).AppendFormat("{0};", r[1].ToString().Trim());
             switch (emailOrdering)
             {
-                case 0: return home.ToString();
-                case 1: return work.ToString();
-                case 2: return home.Length > 0 ? home.ToString() : work.ToString();
-                case 3: return work.Length > 0 ? work.ToString() : home.ToString();
+                case EmailOrderingType.HomeOnly: return home.ToString();
+                case EmailOrderingType.WorkOnly: return work.ToString();
+                case EmailOrderingType.HomeFirst: return home.Length > 0 ? home.ToString() : work.ToString();
+                case EmailOrderingType.WorkFirst: return work.Length > 0 ? work.ToString() : home.ToString();
                 default: return home.ToString() + work.ToString();
             }
         }

@@ -4,7 +4,7 @@
 # Usage: OCDBusinessData/Sql/create-database.sh [--fresh]
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
-db=eldenia
+db=${ELDENIA_DB:-eldenia}
 pg_lsclusters -h | grep -q online || service postgresql start >/dev/null
 psql_su() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
 psql_su "-tc \"select 1 from pg_roles where rolname = 'eldenia'\"" | grep -q 1 \

@@ -57,7 +57,7 @@ namespace EldeNia.Classes
       {
         id = Convert.ToInt32(row.Cells[0].Value);
 
-        sb.Append(_App.PersonManager.GetEmailAddresses(id, (int)emot, statusIds));
+        sb.Append(_App.PersonManager.GetEmailAddresses(id, emot, statusIds));
       }
       // From here on s is the de-duplicated list, with every address ending in ";".
       string s = noDuplicateEmails(sb.ToString());
@@ -137,7 +137,7 @@ namespace EldeNia.Classes
         for (i = 0; i < dt.Rows.Count; i++)
         {
           id = Convert.ToInt32(dt.Rows[i][0].ToString());
-          sb.Append(_App.PersonManager.GetEmailAddresses(id, (int)emot, statusIds));
+          sb.Append(_App.PersonManager.GetEmailAddresses(id, emot, statusIds));
         }
       }
       string s = noDuplicateEmails(sb.ToString());

@@ -621,7 +621,7 @@ string.Format("Emails of this size will most likely fail in a single email.{0}{0
             }
     
             //Ask for the ordering for the emails
-            EmailOrderingType eot;
+            OCDBusinessData.EmailOrderingType eot;
             fEMailSelector f = new fEMailSelector();
             f.Populate(_App);
             f.EngageAutoShutdown();

@@ -1,4 +1,4 @@
-namespace EldeNia.Forms
+namespace OCDBusinessData
 {
     /// <summary>
     /// Which of a person's e-mail addresses to use; the order is that of fEMailSelector's
