@@ -234,13 +234,13 @@ namespace OCDBusinessData
 
         /// <summary>
         /// The children of a small group (and class; 0 = every class) not checked in between the
-        /// two dates, with the last date they were.
+        /// two dates, with the last date they were by the end date.
         /// </summary>
         public DbDataReader SmallGroupAbsence(DateTime startDate, DateTime endDate, int classId, int smallGroupId)
         {
             return _Database.GetReader(
                 "select p.familynumber as \"FamilyNumber\", p.lastname as \"LastName\", p.firstname as \"FirstName\", coalesce(c.description, '') as \"ClassName\"," +
-                " (select max(a.servicedate) from attendance a where a.personid = p.personid and " + _ChildRow + "false) as \"LastAttended\"," +
+                " (select max(a.servicedate) from attendance a where a.personid = p.personid and " + _ChildRow + "false and a.servicedate <= @p1::date) as \"LastAttended\"," +
                 " coalesce(f.homephone, '') as \"HomePhone\", " + _Parents + " as \"Parents\"" +
                 " from person p left join class c on c.classid = p.classid left join family f on f.familynumber = p.familynumber" +
                 " where p.smallgroupid = @p3 and (@p2 = 0 or p.classid = @p2)" +

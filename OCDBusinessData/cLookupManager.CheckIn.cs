@@ -47,14 +47,26 @@ namespace OCDBusinessData
             return notAssignedFirst("select lookupid, description, sortorder from lookup where lookuptype = 'SchoolGrade' and inuse");
         }
 
+        /// <summary>
+        /// The groups of group type School (fAddFamilyWizardEX saves the Id as persongroup.groupid).
+        /// </summary>
         public DataTable Schools()
         {
-            return getLookupList("School");
+            return groupsOfType("School");
         }
 
+        /// <summary>
+        /// The groups of group type SchoolEmail, saved like Schools.
+        /// </summary>
         public DataTable SchoolEmailGroups()
         {
-            return getLookupList("SchoolEmailGroup");
+            return groupsOfType("SchoolEmail");
+        }
+
+        private DataTable groupsOfType(string groupTypeCode)
+        {
+            return _Database.GetDataTable("select g.groupid as \"Id\", g.description as \"Description\" from groups g join grouptype gt on gt.grouptypeid = g.grouptypeid" +
+                " where gt.codekey = @p0 and g.inuse order by g.description", groupTypeCode);
         }
 
         public string GetClassNameById(int classId)

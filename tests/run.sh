@@ -6,7 +6,7 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$root"
 dotnet build tests/EldeNia.Tests.csproj -nologo -v q || exit 1
 OCDBusinessData/Sql/create-database.sh --fresh || exit 1
-export MONO_IOMAP=all ELDENIA_LABEL_DIR="$root/tests/bin/labels"
+export MONO_IOMAP=all ELDENIA_LABEL_DIR="$root/tests/bin/labels" XDG_DATA_HOME="$(mktemp -d)"
 export PATH="$root/stubs:$PATH"
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)

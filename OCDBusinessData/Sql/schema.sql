@@ -391,7 +391,8 @@ insert into lookup (lookuptype, codekey, description, sortorder) values
 alter table if exists person add column if not exists campuscorenumber int;
 alter table if exists person add column if not exists preferredserviceid int;
 -- Children's check-in: attendance, supervisor passwords, parent locations, labels printed and the
--- lists the check-in screens read (school grades, schools, school e-mail groups).
+-- lists the check-in screens read (school grades; schools and school e-mail groups are groups,
+-- group types School and SchoolEmail of 60-general).
 
 -- The person columns check-in uses (classid, smallgroupid, preferredserviceid, schoolgradeid,
 -- barcode, allergies; 0 = not assigned) are in 10-people.
@@ -468,10 +469,7 @@ insert into lookup (lookuptype, codekey, description, sortorder) values
  ('SchoolGrade', '4', '4th Grade', 6), ('SchoolGrade', '5', '5th Grade', 7), ('SchoolGrade', '6', '6th Grade', 8),
  ('SchoolGrade', '7', '7th Grade', 9), ('SchoolGrade', '8', '8th Grade', 10), ('SchoolGrade', '9', '9th Grade', 11),
  ('SchoolGrade', '10', '10th Grade', 12), ('SchoolGrade', '11', '11th Grade', 13), ('SchoolGrade', '12', '12th Grade', 14),
- ('SchoolGrade', 'Graduated', 'Graduated', 15),
- ('School', 'Home', 'Home School', 1), ('School', 'Other', 'Other School', 2),
- ('SchoolEmailGroup', 'None', 'No Email Group', 1), ('SchoolEmailGroup', 'MiddleSchool', 'Middle School', 2),
- ('SchoolEmailGroup', 'HighSchool', 'High School', 3)
+ ('SchoolGrade', 'Graduated', 'Graduated', 15)
  on conflict (lookuptype, codekey) do nothing;
 
 insert into lookup (lookuptype, codekey, description, sortorder) values

@@ -204,7 +204,7 @@ namespace EldeNia.Reports
          reportstring.Append("Last Name,");
          reportstring.Append("First Name,");
          reportstring.Append("Class Name,");
-         reportstring.Append("Home Phone");
+         reportstring.Append("Home Phone,");
          reportstring.AppendFormat("Contact{0}", Environment.NewLine);
          // Commas in the heading become spaces so it stays in the first cell. The four trailing
          // commas pad the row out to the five data columns.

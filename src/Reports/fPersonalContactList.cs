@@ -274,6 +274,7 @@ namespace EldeNia.Reports
                         myTable.AddCell(string.Format("{0}",contact.Replace("~",Environment.NewLine)));
                     }
                 }
+                myTable.CompleteRow();
                 document.Add(myTable);
             }
             catch (Exception x)
