@@ -56,6 +56,23 @@ namespace EldeNia.Tests
         }
 
         [Fact]
+        public void TheLastUserIdIsOfferedAtTheNextStart()
+        {
+            new UiDriver().Run(f =>
+            {
+                if (f is fLogin) { UiDriver.LogIn(f, "admin", "admin"); return true; }
+                return UiDriver.CloseMain(f);
+            });
+            string offered = null;
+            new UiDriver().Run(f =>
+            {
+                if (f is fLogin) { offered = UiDriver.Find<TextBox>(f, "txtUserId").Text; UiDriver.Click(f, "btnCancel"); return true; }
+                return false;
+            });
+            Assert.Equal("admin", offered);
+        }
+
+        [Fact]
         public void CancelEndsTheLoginAtOnce()
         {
             var ui = new UiDriver();
