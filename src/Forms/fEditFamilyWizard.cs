@@ -131,6 +131,7 @@ namespace EldeNia.Forms
             // _FamilyId is set here and again after the reload in addParent, so the add-parent
             // dialog and the save both see the current id.
             _FamilyId = this._App.PersonManager.FamilyManager.GetFamilyIdFromFamilyNumber(this._FamilyNumber)									;
+            this.grvParents.CurrentCell = null;
             this._App.FormUtils.FormatAndFillGrid(this.grvParents, this._App.PersonManager.FamilyManager.GetParentsForCheckInEdit(this._FamilyNumber), DataGridViewAutoSizeColumnsMode.AllCells) ;
             // Column 0 holds the PersonId that saveChanges converts to an int for every parent
             // row, so it stays in the grid but hidden.
