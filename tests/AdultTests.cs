@@ -556,5 +556,51 @@ namespace EldeNia.Tests
             Assert.Equal(1, Count(ui, "select count(*) from adultsmallgroup where description = @p0", name));
             Assert.Equal(0, Count(ui, "select count(*) from adultsmallgrouplink l join adultsmallgroup g using (adultsmallgroupid) where g.description = @p0", name));
         }
+
+        [Fact]
+        public void YouthNewFamilyFromAdultCheckInSavesTheYouthWithHisSchoolGradeAndListsTheFamily()
+        {
+            var ui = new UiDriver();
+            string last = U("Youthfam"), school = U("School "), stage = "";
+            int listed = -1;
+            void Type(Form f, string name, string text)
+            {
+                var c = Find<TextBox>(f, name);
+                c.Text = text;
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            }
+            void Pick(Form f, string name, string text) { var c = Find<ComboBox>(f, name); c.SelectedIndex = c.FindStringExact(text); Assert.True(c.SelectedIndex >= 0, text); }
+            Run(ui, () => Assert.True(ui.App.GroupManager.Add(Count(ui, "select grouptypeid from grouptype where codekey = 'School'"), school, school, 0, true, "admin") > 0), f =>
+            {
+                if (f is fInputBox) return Initials(f, "YF");
+                if (f is fCheckInAdult && stage == "") { stage = "add"; UiDriver.Click(f, "btnAddFamily"); return true; }
+                if (f is fAddFamilyWizardEX)
+                {
+                    Type(f, "txtLastNameParent1", last);
+                    Type(f, "txtFirstNameParent1", "Paula");
+                    Pick(f, "cboGenderParent1", "Female");
+                    UiDriver.Click(f, "btnNext");
+                    Text(f, "txtAddress1", "9 Youth Way");
+                    UiDriver.Click(f, "btnNext");
+                    UiDriver.Click(f, "btnAdd");
+                    Text(f, "txtFirstName", "Tom");
+                    Pick(f, "cboChildGender", "Male");
+                    Pick(f, "cboClass", "9th Grade");
+                    Pick(f, "cboSchool", school);
+                    UiDriver.Click(f, "btnNext");
+                    UiDriver.Click(f, "btnFinish");
+                    return true;
+                }
+                if (f is fCheckInAdult) listed = Find<DataGridView>(f, "grvResults").Rows.Count;
+                return false;
+            }, "mnuYouthAdultCheckIn");
+            int family = Count(ui, "select familynumber from person where lastname = @p0 and firstname = 'Tom'", last);
+            Assert.Equal(1, Count(ui, "select count(*) from family where familynumber = @p0", family));
+            Assert.Equal(2, Count(ui, "select count(*) from person where familynumber = @p0", family));
+            Assert.Equal("9th Grade", ui.App.Database.GetSingleValue("select l.description from person p join lookup l on l.lookupid = p.schoolgradeid where p.familynumber = @p0 and p.firstname = 'Tom'", family));
+            Assert.Equal(1, Count(ui, "select count(*) from persongroup pg join person p on p.personid = pg.personid join groups g on g.groupid = pg.groupid where p.familynumber = @p0 and g.description = @p1", family, school));
+            Assert.Equal(2, listed);
+            Assert.Empty(ui.Messages);
+        }
     }
 }

@@ -10,6 +10,8 @@ namespace EldeNia.Forms
         private System.Windows.Forms.DataGridView grvResults;
         private System.Windows.Forms.Button btnCheckIn;
         private System.Windows.Forms.Button btnHistory;
+        private System.Windows.Forms.Button btnAddFamily;
+        private System.Windows.Forms.Button btnEditFamily;
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Label lblToday;
         private System.Windows.Forms.DataGridView grvToday;
@@ -34,6 +36,8 @@ namespace EldeNia.Forms
             this.grvResults = new System.Windows.Forms.DataGridView();
             this.btnCheckIn = new System.Windows.Forms.Button();
             this.btnHistory = new System.Windows.Forms.Button();
+            this.btnAddFamily = new System.Windows.Forms.Button();
+            this.btnEditFamily = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
             this.lblToday = new System.Windows.Forms.Label();
             this.grvToday = new System.Windows.Forms.DataGridView();
@@ -110,6 +114,26 @@ namespace EldeNia.Forms
             this.btnHistory.UseVisualStyleBackColor = true;
             this.btnHistory.Click += new System.EventHandler(this.btnHistory_Click);
             // 
+            // btnAddFamily
+            // 
+            this.btnAddFamily.Location = new System.Drawing.Point(12, 293);
+            this.btnAddFamily.Name = "btnAddFamily";
+            this.btnAddFamily.Size = new System.Drawing.Size(100, 23);
+            this.btnAddFamily.TabIndex = 10;
+            this.btnAddFamily.Text = "New Family";
+            this.btnAddFamily.UseVisualStyleBackColor = true;
+            this.btnAddFamily.Click += new System.EventHandler(this.btnAddFamily_Click);
+            // 
+            // btnEditFamily
+            // 
+            this.btnEditFamily.Location = new System.Drawing.Point(118, 293);
+            this.btnEditFamily.Name = "btnEditFamily";
+            this.btnEditFamily.Size = new System.Drawing.Size(120, 23);
+            this.btnEditFamily.TabIndex = 11;
+            this.btnEditFamily.Text = "Edit Family";
+            this.btnEditFamily.UseVisualStyleBackColor = true;
+            this.btnEditFamily.Click += new System.EventHandler(this.btnEditFamily_Click);
+            // 
             // lblStatus
             // 
             this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
@@ -150,6 +174,8 @@ namespace EldeNia.Forms
             this.Controls.Add(this.grvToday);
             this.Controls.Add(this.lblToday);
             this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.btnEditFamily);
+            this.Controls.Add(this.btnAddFamily);
             this.Controls.Add(this.btnHistory);
             this.Controls.Add(this.btnCheckIn);
             this.Controls.Add(this.grvResults);
@@ -169,6 +195,8 @@ namespace EldeNia.Forms
             this.Controls.SetChildIndex(this.grvResults, 0);
             this.Controls.SetChildIndex(this.btnCheckIn, 0);
             this.Controls.SetChildIndex(this.btnHistory, 0);
+            this.Controls.SetChildIndex(this.btnAddFamily, 0);
+            this.Controls.SetChildIndex(this.btnEditFamily, 0);
             this.Controls.SetChildIndex(this.lblStatus, 0);
             this.Controls.SetChildIndex(this.lblToday, 0);
             this.Controls.SetChildIndex(this.grvToday, 0);

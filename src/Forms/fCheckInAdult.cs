@@ -151,6 +151,34 @@ namespace EldeNia.Forms
             getToday();
         }
 
+        private void btnAddFamily_Click(object sender, EventArgs e)
+        {
+            fAddFamilyWizardEX frm = new fAddFamilyWizardEX();
+            frm.Populate(_App);
+            frm.YouthCheckIn = true;
+            frm.EngageAutoShutdown();
+            if (frm.ShowDialog() == DialogResult.OK && frm.FamilyNumber.Length > 0)
+            {
+                txtLookup.Text = frm.FamilyNumber;
+                processLookup();
+            }
+        }
+
+        private void btnEditFamily_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow row = _App.FormUtils.GetSelectedRow(grvResults, "Please select a person first");
+            if (row == null)
+                return;
+            fEditFamilyWizard frm = new fEditFamilyWizard();
+            frm.Populate(_App);
+            frm.FamilyNumber = row.Cells[_FamilyNumberCol].Value.ToString();
+            frm.YouthCheckIn = true;
+            frm.EngageAutoShutdown();
+            frm.ShowDialog();
+            txtLookup.Text = frm.FamilyNumber;
+            processLookup();
+        }
+
         private void fCheckInAdult_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Tag != null)
