@@ -16,11 +16,6 @@ namespace OCDBusinessData
             _Database = db;
         }
 
-        private static object date(DateTime d)
-        {
-            return d == DateTime.MinValue ? (object)null : d;
-        }
-
         public bool Validate(cAddress a)
         {
             if ((a.Address1 ?? string.Empty).Trim().Length == 0)
@@ -44,7 +39,7 @@ namespace OCDBusinessData
                     "insert into address (familynumber, addresstypeid, address1, address2, city, state, zip, startdate, enddate, mailinglabelformatid, userid) " +
                     "values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10) returning addressid",
                     a.FamilyId, a.AddressTypeId, a.Address1, a.Address2 ?? string.Empty, a.City, a.State ?? string.Empty, a.Zip ?? string.Empty,
-                    date(a.StartDate), date(a.EndDate), a.MailingLabelFormatId, a.UserId));
+                    cDatabase.DateOrNull(a.StartDate), cDatabase.DateOrNull(a.EndDate), a.MailingLabelFormatId, a.UserId));
                 return true;
             }
             catch (Exception ex)
@@ -64,7 +59,7 @@ namespace OCDBusinessData
                     "update address set addresstypeid = @p1, address1 = @p2, address2 = @p3, city = @p4, state = @p5, zip = @p6, startdate = @p7, enddate = @p8, " +
                     "mailinglabelformatid = @p9, lastupdate = localtimestamp, userid = @p10 where addressid = @p0",
                     a.AddressId, a.AddressTypeId, a.Address1, a.Address2 ?? string.Empty, a.City, a.State ?? string.Empty, a.Zip ?? string.Empty,
-                    date(a.StartDate), date(a.EndDate), a.MailingLabelFormatId, a.UserId);
+                    cDatabase.DateOrNull(a.StartDate), cDatabase.DateOrNull(a.EndDate), a.MailingLabelFormatId, a.UserId);
                 return true;
             }
             catch (Exception ex)

@@ -293,11 +293,6 @@ namespace OCDBusinessData
             return value == DBNull.Value ? 0 : Convert.ToInt32(value);
         }
 
-        private static object nullIfZero(int value)
-        {
-            return value > 0 ? (object)value : null;
-        }
-
         public bool Validate(cGroup group)
         {
             group.ErrorMessage = string.Empty;
@@ -314,8 +309,8 @@ namespace OCDBusinessData
         {
             group.AdultSmallGroupID = Convert.ToInt32(_Database.GetSingleValue(@"insert into adultsmallgroup (description, grouptypeid, lifestageid, frequencyid, meetingdayid, timeofdayid, location, takesattendance, inuse, userid)
                 values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9) returning adultsmallgroupid",
-                group.Description.Trim(), nullIfZero(group.GroupTypeID), nullIfZero(group.LifeStageID), nullIfZero(group.FrequencyID), nullIfZero(group.MeetingDayID),
-                nullIfZero(group.TimeOfDayID), group.Location.Trim(), group.TakesAttendance, group.InUse, group.UserId));
+                group.Description.Trim(), cDatabase.IdOrNull(group.GroupTypeID), cDatabase.IdOrNull(group.LifeStageID), cDatabase.IdOrNull(group.FrequencyID), cDatabase.IdOrNull(group.MeetingDayID),
+                cDatabase.IdOrNull(group.TimeOfDayID), group.Location.Trim(), group.TakesAttendance, group.InUse, group.UserId));
             return true;
         }
 
@@ -323,8 +318,8 @@ namespace OCDBusinessData
         {
             if (_Database.Execute(@"update adultsmallgroup set description = @p0, grouptypeid = @p1, lifestageid = @p2, frequencyid = @p3, meetingdayid = @p4,
                 timeofdayid = @p5, location = @p6, takesattendance = @p7, inuse = @p8, userid = @p9, lastupdate = localtimestamp where adultsmallgroupid = @p10",
-                group.Description.Trim(), nullIfZero(group.GroupTypeID), nullIfZero(group.LifeStageID), nullIfZero(group.FrequencyID), nullIfZero(group.MeetingDayID),
-                nullIfZero(group.TimeOfDayID), group.Location.Trim(), group.TakesAttendance, group.InUse, group.UserId, group.AdultSmallGroupID) == 0)
+                group.Description.Trim(), cDatabase.IdOrNull(group.GroupTypeID), cDatabase.IdOrNull(group.LifeStageID), cDatabase.IdOrNull(group.FrequencyID), cDatabase.IdOrNull(group.MeetingDayID),
+                cDatabase.IdOrNull(group.TimeOfDayID), group.Location.Trim(), group.TakesAttendance, group.InUse, group.UserId, group.AdultSmallGroupID) == 0)
             {
                 group.ErrorMessage = "The group no longer exists.";
                 return false;

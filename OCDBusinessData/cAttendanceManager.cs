@@ -13,11 +13,6 @@ namespace OCDBusinessData
             _Database = db;
         }
 
-        private static object nz(int id)
-        {
-            return id > 0 ? (object)id : null;
-        }
-
         private static int toFamilyNumber(string familyNumber)
         {
             int _n;
@@ -31,9 +26,9 @@ namespace OCDBusinessData
                 a.AttendanceId = Convert.ToInt32(_Database.GetSingleValue(
                     "insert into attendance (personid, familynumber, serviceid, servicedate, checkintime, classid, smallgroupid, isparent, altpickup, labelcode1, labelcode2, labelcode3, allergy, initials, machinename, campusid, youthcheckin, userid)" +
                     " values (@p0, @p1, @p2, @p3::date, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17) returning attendanceid",
-                    a.PersonId, nz(a.FamilyNumber), nz(a.ServiceId), a.ServiceDate.Date, a.CheckInTime, nz(a.ClassId), nz(a.SmallGroupId), a.IsParent, a.AltPickup,
+                    a.PersonId, cDatabase.IdOrNull(a.FamilyNumber), cDatabase.IdOrNull(a.ServiceId), a.ServiceDate.Date, a.CheckInTime, cDatabase.IdOrNull(a.ClassId), cDatabase.IdOrNull(a.SmallGroupId), a.IsParent, a.AltPickup,
                     a.LabelCode1 ?? string.Empty, a.LabelCode2 ?? string.Empty, a.LabelCode3 ?? string.Empty, a.Allergy ?? string.Empty, a.Initials ?? string.Empty,
-                    a.MachineName ?? string.Empty, nz(a.CampusId), a.YouthCheckIn, a.UserId));
+                    a.MachineName ?? string.Empty, cDatabase.IdOrNull(a.CampusId), a.YouthCheckIn, a.UserId));
                 return true;
             }
             catch (Exception ex)
@@ -51,9 +46,9 @@ namespace OCDBusinessData
                     "update attendance set personid = @p1, familynumber = @p2, serviceid = @p3, servicedate = @p4::date, checkintime = @p5, classid = @p6, smallgroupid = @p7, isparent = @p8, altpickup = @p9," +
                     " labelcode1 = @p10, labelcode2 = @p11, labelcode3 = @p12, allergy = @p13, initials = @p14, machinename = @p15, campusid = @p16, youthcheckin = @p17, userid = @p18, lastupdate = localtimestamp" +
                     " where attendanceid = @p0",
-                    a.AttendanceId, a.PersonId, nz(a.FamilyNumber), nz(a.ServiceId), a.ServiceDate.Date, a.CheckInTime, nz(a.ClassId), nz(a.SmallGroupId), a.IsParent, a.AltPickup,
+                    a.AttendanceId, a.PersonId, cDatabase.IdOrNull(a.FamilyNumber), cDatabase.IdOrNull(a.ServiceId), a.ServiceDate.Date, a.CheckInTime, cDatabase.IdOrNull(a.ClassId), cDatabase.IdOrNull(a.SmallGroupId), a.IsParent, a.AltPickup,
                     a.LabelCode1 ?? string.Empty, a.LabelCode2 ?? string.Empty, a.LabelCode3 ?? string.Empty, a.Allergy ?? string.Empty, a.Initials ?? string.Empty,
-                    a.MachineName ?? string.Empty, nz(a.CampusId), a.YouthCheckIn, a.UserId);
+                    a.MachineName ?? string.Empty, cDatabase.IdOrNull(a.CampusId), a.YouthCheckIn, a.UserId);
                 if (_rows == 0)
                 {
                     a.ErrorMessage = "The attendance record no longer exists";

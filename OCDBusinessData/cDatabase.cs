@@ -46,6 +46,22 @@ namespace OCDBusinessData
             }
         }
 
+        /// <summary>
+        /// An unset date (DateTime.MinValue) is stored as null.
+        /// </summary>
+        internal static object DateOrNull(DateTime d)
+        {
+            return d == DateTime.MinValue ? (object)null : d;
+        }
+
+        /// <summary>
+        /// An id of 0 (none chosen) is stored as null.
+        /// </summary>
+        internal static object IdOrNull(int id)
+        {
+            return id > 0 ? (object)id : null;
+        }
+
         private NpgsqlCommand command(NpgsqlConnection con, string sql, object[] args)
         {
             NpgsqlCommand _cmd = new NpgsqlCommand(sql, con);

@@ -17,11 +17,6 @@ namespace OCDBusinessData
             _Database = db;
         }
 
-        private static object date(DateTime d)
-        {
-            return d == DateTime.MinValue ? (object)null : d;
-        }
-
         /// <summary>
         /// Keeps person.allergies (the text check-in prints) in step with the allergy groups.
         /// </summary>
@@ -51,7 +46,7 @@ namespace OCDBusinessData
             {
                 g.PersonGroupId = Convert.ToInt32(_Database.GetSingleValue(
                     "insert into persongroup (personid, groupid, eventdate, comment, userid) values (@p0, @p1, @p2, @p3, @p4) returning persongroupid",
-                    g.PersonId, g.GroupId, date(g.EventDate), g.Comment ?? string.Empty, g.UserId));
+                    g.PersonId, g.GroupId, cDatabase.DateOrNull(g.EventDate), g.Comment ?? string.Empty, g.UserId));
                 syncAllergies(g.PersonId);
                 return true;
             }
@@ -69,7 +64,7 @@ namespace OCDBusinessData
             try
             {
                 _Database.Execute("update persongroup set personid = @p1, groupid = @p2, eventdate = @p3, comment = @p4, lastupdate = localtimestamp, userid = @p5 where persongroupid = @p0",
-                    g.PersonGroupId, g.PersonId, g.GroupId, date(g.EventDate), g.Comment ?? string.Empty, g.UserId);
+                    g.PersonGroupId, g.PersonId, g.GroupId, cDatabase.DateOrNull(g.EventDate), g.Comment ?? string.Empty, g.UserId);
                 syncAllergies(g.PersonId);
                 return true;
             }
