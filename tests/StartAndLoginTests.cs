@@ -56,20 +56,26 @@ namespace EldeNia.Tests
         }
 
         [Fact]
-        public void TheLastUserIdIsOfferedAtTheNextStart()
+        public void TheLastUserIdIsOfferedAtTheNextStartAndTheOtherSettingsKeepTheirValues()
         {
             new UiDriver().Run(f =>
             {
                 if (f is fLogin) { UiDriver.LogIn(f, "admin", "admin"); return true; }
                 return UiDriver.CloseMain(f);
             });
+            // A new start reads the saved settings again.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(EldeNia.Classes.cApplication).Assembly
+                .GetType("EldeNia.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
             string offered = null;
-            new UiDriver().Run(f =>
+            var ui = new UiDriver();
+            ui.Run(f =>
             {
                 if (f is fLogin) { offered = UiDriver.Find<TextBox>(f, "txtUserId").Text; UiDriver.Click(f, "btnCancel"); return true; }
                 return false;
             });
             Assert.Equal("admin", offered);
+            Assert.NotEqual(System.Drawing.Color.Empty, ui.App.Settings.ChoosenFormColor);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace EldeNia.Forms {
 		}
 
 		private void fInputBox_Load(object sender, System.EventArgs e) {
-			InitialFormSize = "378,167";
+			InitialFormSize = "420,170";
 			CenterToScreen();
 			txtAnswer.Focus();
 		}
@@ -50,7 +50,7 @@ namespace EldeNia.Forms {
 			// btnOK
 			// 
 			btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			btnOK.Location = new System.Drawing.Point(204, 97);
+			btnOK.Location = new System.Drawing.Point(170, 97);
 			btnOK.Name = "btnOK";
 			btnOK.Size = new System.Drawing.Size(75, 23);
 			btnOK.TabIndex = 1;
@@ -71,7 +71,7 @@ namespace EldeNia.Forms {
 			// 
 			txtAnswer.Location = new System.Drawing.Point(16, 62);
 			txtAnswer.Name = "txtAnswer";
-			txtAnswer.Size = new System.Drawing.Size(340, 20);
+			txtAnswer.Size = new System.Drawing.Size(300, 20);
 			txtAnswer.TabIndex = 0;
 			// 
 			// fInputBox

@@ -13,6 +13,19 @@ namespace EldeNia.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a value that was never set or read, or is still at its default, as an empty
+        /// one, which reads back as blank: each value is given its own value first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsPropertyValue _value in this.PropertyValues)
+            {
+                _value.PropertyValue = _value.PropertyValue;
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Server=localhost;Database=eldenia;User Id=eldenia;Password=eldenia")]
         public string ConnectionProd
