@@ -384,10 +384,10 @@ namespace OCDBusinessData
         #endregion
 
         #region reports
-        // The contact columns of a person p: home phone and a way to reach them (e-mail, else cell).
+        // The contact columns of a person p: the family's home phone and a way to reach them
+        // (e-mail, else cell).
         private const string _ContactColumns = @"
-            coalesce((select c.contact from personcontact c join lookup l on l.lookupid = c.contacttypeid
-                      where c.personid = p.personid and l.lookuptype = 'ContactType' and l.codekey = 'HomePhone' limit 1), '') as ""HomePhone"",
+            coalesce((select f.homephone from family f where f.familynumber = p.familynumber), '') as ""HomePhone"",
             coalesce((select c.contact from personcontact c join lookup l on l.lookupid = c.contacttypeid
                       where c.personid = p.personid and l.lookuptype = 'ContactType' and l.codekey in ('HomeEmail', 'CellPhone')
                       order by l.codekey desc limit 1), '') as ""Contact""";

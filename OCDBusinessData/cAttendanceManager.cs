@@ -168,7 +168,7 @@ namespace OCDBusinessData
         }
 
         /// <summary>
-        /// Children who have a small group but have not been checked in since the date.
+        /// Children who have a small group but have been checked in fewer than twice since the date.
         /// </summary>
         public DataTable GetChildrenForUnassignSmallGroup(DateTime since)
         {
@@ -177,7 +177,7 @@ namespace OCDBusinessData
                 " sg.description as \"SmallGroup\", coalesce(c.description, '') as \"Class\", coalesce(s.description, '') as \"PreferredService\"," +
                 " (select max(a.servicedate) from attendance a where a.personid = p.personid) as \"LastAttended\"" +
                 " from person p join smallgroup sg on sg.smallgroupid = p.smallgroupid left join class c on c.classid = p.classid left join service s on s.serviceid = p.preferredserviceid" +
-                " where p.smallgroupid > 0 and not exists (select 1 from attendance a where a.personid = p.personid and a.servicedate >= @p0::date)" +
+                " where p.smallgroupid > 0 and (select count(*) from attendance a where a.personid = p.personid and a.servicedate >= @p0::date) < 2" +
                 " order by p.lastname, p.firstname", since.Date);
         }
 

@@ -48,11 +48,17 @@ namespace OCDBusinessData
         }
 
         /// <summary>
-        /// The groups of group type School (fAddFamilyWizardEX saves the Id as persongroup.groupid).
+        /// "* No School" (Id 0, which fAddFamilyWizardEX does not save), then the groups of group
+        /// type School (fAddFamilyWizardEX saves the Id as persongroup.groupid).
         /// </summary>
         public DataTable Schools()
         {
-            return groupsOfType("School");
+            DataTable _tbl = groupsOfType("School");
+            DataRow _row = _tbl.NewRow();
+            _row["Id"] = 0;
+            _row["Description"] = "* No School";
+            _tbl.Rows.InsertAt(_row, 0);
+            return _tbl;
         }
 
         /// <summary>
@@ -72,6 +78,12 @@ namespace OCDBusinessData
         public string GetClassNameById(int classId)
         {
             object _o = _Database.GetSingleValue("select description from class where classid = @p0", classId);
+            return _o == null || _o == DBNull.Value ? string.Empty : _o.ToString();
+        }
+
+        public string GetSchoolGradeNameById(int schoolGradeId)
+        {
+            object _o = _Database.GetSingleValue("select description from lookup where lookuptype = 'SchoolGrade' and lookupid = @p0", schoolGradeId);
             return _o == null || _o == DBNull.Value ? string.Empty : _o.ToString();
         }
 

@@ -470,7 +470,7 @@ namespace OCDBusinessData
         private DataRow labelAddress(int personId)
         {
             DataTable t = _Database.GetDataTable("select a.address1, a.address2, a.city, a.state, a.zip, a.mailinglabelformatid, f.familyname from person p " +
-                "join family f on f.familynumber = p.familynumber join address a on a.familynumber = p.familynumber where p.personid = @p0 order by a.addressid desc limit 1", personId);
+                "join family f on f.familynumber = p.familynumber join address a on a.familynumber = p.familynumber where p.personid = @p0 and (a.enddate is null or a.enddate > localtimestamp) order by a.addressid desc limit 1", personId);
             return t.Rows.Count == 0 ? null : t.Rows[0];
         }
 

@@ -335,9 +335,10 @@ namespace EldeNia.Tests
         {
             var ui = new UiDriver();
             string added = U("Added"), renamed = U("Renamed");
-            int kept = -1;
+            int kept = -1, below = 1;
             Run(ui, () => { }, f =>
             {
+                below = Find<Button>(f, "btnExport").Bottom - f.ClientSize.Height;
                 Text(f, "txtDescription", added);
                 UiDriver.Click(f, "btnAdd");
                 Row(f, "grvResults", added);
@@ -349,6 +350,7 @@ namespace EldeNia.Tests
                 return false;
             }, menu);
             Assert.Equal(1, kept);
+            Assert.True(below < 0, "the buttons end " + below + " pixels below the window");
             Assert.Equal(0, Count(ui, "select count(*) from lookup where lookuptype = @p0 and description in (@p1, @p2)", lookupType, added, renamed));
         }
 
@@ -361,6 +363,7 @@ namespace EldeNia.Tests
             Run(ui, () =>
             {
                 int g = Group(ui, name), p = Person(ui, "Carl", last);
+                ui.App.Database.Execute("update family set homephone = '(919) 555-0177' where familynumber = (select familynumber from person where personid = @p0)", p);
                 Member(ui, p, g);
                 Attended(ui, p, g, 3);
             }, f =>
@@ -373,6 +376,7 @@ namespace EldeNia.Tests
             string html = Report("AGSAttendance.htm");
             Assert.Contains(last, html);
             Assert.Contains(DateTime.Today.AddDays(-3).ToShortDateString(), html);
+            Assert.Contains("(919) 555-0177", html);
             Assert.Contains("1 Attendees", html);
         }
 
@@ -558,10 +562,10 @@ namespace EldeNia.Tests
         }
 
         [Fact]
-        public void YouthNewFamilyFromAdultCheckInSavesTheYouthWithHisSchoolGradeAndListsTheFamily()
+        public void YouthNewFamilyFromAdultCheckInSavesTheYouthWithHisSchoolGradeAndAGuestWithNoSchoolAndListsTheFamily()
         {
             var ui = new UiDriver();
-            string last = U("Youthfam"), school = U("School "), stage = "";
+            string last = U("Youthfam"), school = U("School "), stage = "", noSchool = "";
             int listed = -1;
             void Type(Form f, string name, string text)
             {
@@ -588,6 +592,15 @@ namespace EldeNia.Tests
                     Pick(f, "cboClass", "9th Grade");
                     Pick(f, "cboSchool", school);
                     UiDriver.Click(f, "btnNext");
+                    UiDriver.Click(f, "btnAdd");
+                    Text(f, "txtFirstName", "Sue");
+                    Pick(f, "cboChildGender", "Female");
+                    noSchool = Find<ComboBox>(f, "cboSchool").Text;
+                    Find<CheckBox>(f, "chkGuest").Checked = true;
+                    UiDriver.Click(f, "btnNext");
+                    Row(f, "grvChildren", "Sue");
+                    UiDriver.Click(f, "btnChange");
+                    UiDriver.Click(f, "btnNext");
                     UiDriver.Click(f, "btnFinish");
                     return true;
                 }
@@ -596,10 +609,13 @@ namespace EldeNia.Tests
             }, "mnuYouthAdultCheckIn");
             int family = Count(ui, "select familynumber from person where lastname = @p0 and firstname = 'Tom'", last);
             Assert.Equal(1, Count(ui, "select count(*) from family where familynumber = @p0", family));
-            Assert.Equal(2, Count(ui, "select count(*) from person where familynumber = @p0", family));
+            Assert.Equal(3, Count(ui, "select count(*) from person where familynumber = @p0", family));
+            Assert.StartsWith("*", noSchool);
+            Assert.Equal("Guest", ui.App.Database.GetSingleValue("select l.codekey from person p join lookup l on l.lookupid = p.familyrelationid where p.familynumber = @p0 and p.firstname = 'Sue'", family));
+            Assert.Equal(0, Count(ui, "select count(*) from persongroup pg join person p on p.personid = pg.personid where p.familynumber = @p0 and p.firstname = 'Sue'", family));
             Assert.Equal("9th Grade", ui.App.Database.GetSingleValue("select l.description from person p join lookup l on l.lookupid = p.schoolgradeid where p.familynumber = @p0 and p.firstname = 'Tom'", family));
             Assert.Equal(1, Count(ui, "select count(*) from persongroup pg join person p on p.personid = pg.personid join groups g on g.groupid = pg.groupid where p.familynumber = @p0 and g.description = @p1", family, school));
-            Assert.Equal(2, listed);
+            Assert.Equal(3, listed);
             Assert.Empty(ui.Messages);
         }
     }

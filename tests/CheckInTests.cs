@@ -165,7 +165,7 @@ namespace EldeNia.Tests
         public void CheckInFindsAFamilyByNumberBarCodeAndName()
         {
             var found = new List<string>();
-            Run(() => Family(), (f, n) =>
+            Run(() => { Family(); Sql("update family set checkincomment = @p1 where familynumber = @p0", fam, "Ring " + u); }, (f, n) =>
             {
                 if (f is fMain) Main(f, n, "mnuCMCheckIn");
                 else if (f is fCheckIn && n == 1)
@@ -175,12 +175,12 @@ namespace EldeNia.Tests
                         Text(f, "txtSearch", s);
                         Click(f, "btnFind");
                         var g = Grid(f, "grvFamilies");
-                        found.Add(g.Rows.Count + ":" + g.Rows[0].Cells["FamilyNumber"].Value + ":" + ((DataTable)Grid(f, "grvChildren").DataSource).Rows[0]["FirstName"]);
+                        found.Add(g.Rows.Count + ":" + g.Rows[0].Cells["FamilyNumber"].Value + ":" + ((DataTable)Grid(f, "grvChildren").DataSource).Rows[0]["FirstName"] + ":" + Value(f, "txtCheckInMessage"));
                     }
                     f.Close();
                 }
             });
-            Assert.Equal(Enumerable.Repeat("1:" + fam + ":Kim" + u, 3), found);
+            Assert.Equal(Enumerable.Repeat("1:" + fam + ":Kim" + u + ":Ring " + u, 3), found);
         }
 
         [Fact]
@@ -295,7 +295,7 @@ namespace EldeNia.Tests
         /// <summary>
         /// The wizard's pages: parents, address, one child; then Finish.
         /// </summary>
-        void AddFamily(Form f, string zip)
+        void AddFamily(Form f, string zip, bool guest = false)
         {
             Type(f, "txtLastNameParent1", "New" + u);
             Type(f, "txtFirstNameParent1", "Nia" + u);
@@ -312,6 +312,12 @@ namespace EldeNia.Tests
             Pick(f, "cboChildGender", "Male");
             Pick(f, "cboClass", "Class " + u);
             UiDriver.Find<EldeNia.Controls.OCDCalendar>(f, "dtpBirthdate").Value = new DateTime(2018, 5, 6);
+            if (guest)
+            {
+                Check(f, "chkGuest");
+                Click(f, "btnNext");
+                Click(f, "btnChange");
+            }
             Click(f, "btnNext");
             Click(f, "btnFinish");
         }
@@ -326,7 +332,7 @@ namespace EldeNia.Tests
                 if (f is fMain) Main(f, n, "mnuCMCheckIn");
                 else if (f is fCheckIn && n == 1) Click(f, "btnAddFamily");
                 else if (f is fCheckIn) Later(f, () => { var r = Grid(f, "grvChildren").Rows.Cast<DataGridViewRow>().FirstOrDefault(); shown = r == null ? "none" : r.Cells["FirstName"].Value + "/" + r.Cells["Class"].Value; });
-                else if (f is fAddFamilyWizard && n == 1) AddFamily(f, u.Substring(0, 5));
+                else if (f is fAddFamilyWizard && n == 1) AddFamily(f, u.Substring(0, 5), guest: true);
                 else if (f is fExistingFamily)
                 {
                     lookAlikes = Grid(f, "grvFamilies").Rows.Count;
@@ -340,6 +346,7 @@ namespace EldeNia.Tests
             int newFam = Int("select familynumber from person where firstname = @p0", "Nia" + u);
             Assert.NotEqual(fam, newFam);
             Assert.Equal(2, Int("select count(*) from person where familynumber = @p0", newFam));
+            Assert.Equal("Guest", Sql("select l.codekey from person p join lookup l on l.lookupid = p.familyrelationid where p.firstname = @p0", "Noa" + u));
             Assert.Equal("1 Main " + u, Sql("select address1 from address where familynumber = @p0", newFam));
             Assert.Contains("Different people", Sql("select description from workflow where trim(familynumber) = @p0", newFam.ToString()).ToString());
         }
@@ -380,6 +387,36 @@ namespace EldeNia.Tests
             });
             Assert.Equal("Parent", Sql("select l.codekey from person p join lookup l on l.lookupid = p.familyrelationid where p.familynumber = @p0 and p.firstname = @p1", fam, "Eva" + u));
             Assert.Equal(1, Int("select count(*) from workflow where trim(familynumber) = @p0 and description like 'A new parent may have been added%'", fam.ToString()));
+        }
+
+        [Fact]
+        public void EditFamilyFromTheYouthCheckInSavesAParentNameTypedIntoTheGridProperCasedAndLogsNoClassChange()
+        {
+            string cell = null;
+            Run(() => { Family(); Sql("update person set checkinrights = true where familynumber = @p0", fam); }, (f, n) =>
+            {
+                if (f is fMain) Main(f, n, "mnuYouthAdultCheckIn");
+                else if (f is fCheckInAdult && n == 1)
+                {
+                    Text(f, "txtLookup", fam.ToString());
+                    Click(f, "btnLookup");
+                    SelectRow(Grid(f, "grvResults"), "FirstName", "Pat" + u);
+                    Click(f, "btnEditFamily");
+                }
+                else if (f is fCheckInAdult) f.Close();
+                else if (f is fEditFamilyWizard && n > 1) f.Close();
+                else if (f is fEditFamilyWizard)
+                {
+                    var g = Grid(f, "grvParents");
+                    g.CurrentCell = g.Rows[0].Cells[2];
+                    g.BeginEdit(true);
+                    UiDriver.Keys(f, () => { cell = g.Rows[0].Cells[2].Value.ToString(); Click(f, "btnFinish"); }, "key ctrl+a", "type patty", "key Tab");
+                }
+            });
+            Assert.Empty(ui.Messages);
+            Assert.Equal("Patty", cell);
+            Assert.Equal(1, Int("select count(*) from person where familynumber = @p0 and firstname = 'Patty'", fam));
+            Assert.Equal(0, Int("select count(*) from workflow where trim(familynumber) = @p0 and description like '%(Child Class change)%'", fam.ToString()));
         }
 
         [Fact]
@@ -506,15 +543,24 @@ namespace EldeNia.Tests
         public void GuestChildIsRemovedFromItsClassAndFromItsSmallGroup()
         {
             int listed = 0;
+            var once = new List<string>();
             Run(() =>
             {
                 Family();
-                Sql("update person set smallgroupid = (select min(smallgroupid) from smallgroup), preferredserviceid = (select max(serviceid) from service) where personid = @p0", child);
+                var family = new cFamily("admin") { FamilyId = fam };
+                foreach (int times in new[] { 1, 2 })
+                {
+                    int sibling = Person(family, "Att" + times + u, "Child");
+                    for (int i = 1; i <= times; i++) Sql("insert into attendance (personid, familynumber, servicedate) values (@p0, @p1, current_date - @p2)", sibling, fam, i);
+                }
+                Sql("update person set smallgroupid = (select min(smallgroupid) from smallgroup), preferredserviceid = (select max(serviceid) from service) where familynumber = @p0", fam);
             }, (f, n) =>
             {
                 if (f is fMain) Main(f, n, "mnuCMRemoveChildrenFromSmallGroupAssignment", "mnuCMRemoveChildrenFromClassAssignment");
                 else if (f is fChildrenUnassignGuests || f is fChildrenUnassignSmallGroup)
                 {
+                    if (f is fChildrenUnassignSmallGroup)
+                        once.AddRange(Grid(f, "grvResults").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FirstName"].Value.ToString()).Where(x => x.StartsWith("Att")));
                     SelectRow(Grid(f, "grvResults"), "FirstName", "Kim" + u);
                     listed++;
                     UiDriver.Find<CheckBox>(f, "chkRemovePreferredService").Checked = f is fChildrenUnassignGuests;
@@ -524,6 +570,7 @@ namespace EldeNia.Tests
                 }
             });
             Assert.Equal(2, listed);
+            Assert.Equal(new[] { "Att1" + u }, once);
             Assert.Equal(new object[] { 0, 0, 0 }, new[] { Kim("smallgroupid"), Kim("classid"), Kim("preferredserviceid") });
         }
 

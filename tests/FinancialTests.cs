@@ -256,6 +256,45 @@ namespace EldeNia.Tests
         }
 
         [Fact]
+        public void ContributorContactManagerSearchesOnEnterInTheDateAndAmountBoxesAndSizesAnAccountColumn()
+        {
+            cPerson giver = null;
+            List<string> byDate = null, byAmount = null;
+            int width = 0;
+            Run("mnuFinancialContributorContactManager", app =>
+            {
+                giver = Person(app, U("Enter"), "Erin");
+                Gift(app, Unit(app, giver.PersonId), DateTime.Today, 500m);
+            }, (f, app) =>
+            {
+                if (!(f is fContributorContact)) return false;
+                Day(f, "dtpStartDate", DateTime.Today.AddDays(-7));
+                Set(f, "txtAmount", "450");
+                Click(f, "btnSelectAll");
+                F<OCDCalendar>(f, "dtpEndDate").Controls["txtDate"].Focus();
+                UiDriver.Keys(f, () =>
+                {
+                    byDate = Column(f, "grvResults", 0);
+                    F<Control>(f, "txtAmount").Focus();
+                    UiDriver.Keys(f, () =>
+                    {
+                        byAmount = Column(f, "grvResults", 0);
+                        var accounts = F<DataGridView>(f, "grvAccounts");
+                        accounts.Columns[1].Width = 300;
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(accounts,
+                            new object[] { new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                        width = accounts.Columns[1].Width;
+                        f.Close();
+                    }, "key ctrl+a", "type 600", "key Return");
+                }, "type " + DateTime.Today.ToString("MMddyyyy"), "key Return");
+                return true;
+            });
+            Assert.Contains(giver.PersonId.ToString(), byDate);
+            Assert.DoesNotContain(giver.PersonId.ToString(), byAmount);
+            Assert.InRange(width, 1, 299);
+        }
+
+        [Fact]
         public void ContributorQuerySumsEachGivingUnitsGiftsToTheAccount()
         {
             int unit = 0;
@@ -368,21 +407,34 @@ namespace EldeNia.Tests
         }
 
         [Fact]
-        public void GLAccountsAddsANewAccount()
+        public void GLAccountsAddsANewAccountTypedIntoItsRowAndReceiveFundsTakesGiftsToIt()
         {
             string code = U("Acc");
-            var ui = Run("mnuSetupGLAccounts", app => { }, (f, app) =>
+            int stage = 0, unit = 0;
+            var ui = Run("mnuSetupGLAccounts", app => unit = Unit(app, Person(app, code, "Gina").PersonId), (f, app) =>
             {
-                if (!(f is fGivingAccounts)) return false;
-                var dt = (DataTable)F<DataGridView>(f, "grvAccounts").DataSource;
-                var r = dt.NewRow(); r["CodeKey"] = code; r["AccountNumber"] = "4900"; r["Description"] = code + " Fund"; r["SortOrder"] = 9; dt.Rows.Add(r);
+                if (f is fGivingAccounts)
+                {
+                    Click(f, "btnAdd");
+                    UiDriver.Keys(f, () => { Click(f, "btnSave"); f.Close(); },
+                        "type " + code, "key Tab", "type 4900", "key Tab", "type Youth", "key Tab", "type 9", "key Tab");
+                    return true;
+                }
+                if (f is fMain && stage == 0) { stage = 1; Menu(f, "mnuFinancialReceiveFunds"); return true; }
+                if (!(f is fMoneyIntake)) return false;
+                Set(f, "txtName", code);
+                Click(f, "btnFind");
+                Set(f, "txtCheckNumber", "77");
+                Set(f, "txtCheckAmount", "30");
+                Split(f, Convert.ToInt32(app.Database.GetSingleValue("select givingaccountid from givingaccount where codekey = @p0", code)), 30m);
                 Click(f, "btnSave");
                 f.Close();
                 return true;
             });
             Assert.Empty(ui.Messages);
             var row = ui.App.GivingAccountManager.GetList().Rows.Cast<DataRow>().Single(r => r["CodeKey"].ToString() == code);
-            Assert.Equal(new object[] { code + " Fund", "4900" }, new[] { row["Description"], row["AccountNumber"] });
+            Assert.Equal(new object[] { "Youth", "4900", 9 }, new[] { row["Description"], row["AccountNumber"], row["SortOrder"] });
+            Assert.Equal(30m, Q(ui, "select r.amount from givingaccountrecord r join givingrecord g using (givingrecordid) where g.givingunitid = @p0 and r.givingaccountid = @p1", unit, row["GivingAccountId"]));
         }
 
         [Fact]

@@ -200,7 +200,13 @@ namespace EldeNia.Tests
         [Fact]
         public void PersonScreenSavesDetailsAddressContactDateGroupAndComment()
         {
-            OnPeople(() => AddPerson("Cleo", "Screenwright"), Change, (f, n) =>
+            string preview = null;
+            OnPeople(() =>
+            {
+                var p = AddPerson("Cleo", "Screenwright");
+                ui.App.Database.Execute("update family set directoryid = @p1 where familynumber = @p0", p.FamilyId, Convert.ToInt32(Scalar("select lookupid from lookup where lookuptype = 'Directory' and codekey = 'Public'")));
+                return p;
+            }, Change, (f, n) =>
             {
                 if (f is fPerson)
                 {
@@ -209,7 +215,13 @@ namespace EldeNia.Tests
                     else if (n == 3) Press(f, "tabDates", "btnAddDate");
                     else if (n == 4) Press(f, "tabGroups", "btnAddGroup");
                     else if (n == 5) Press(f, "tabComments", "btnAddComments");
-                    else if (n == 6) { Text(f, "txtMiddleName", "Rose"); Click(f, "btnSave"); }
+                    else if (n == 6)
+                    {
+                        Pick(f, "cboMailingLabelFormat", "John & Jane Smith");
+                        preview = Get<TextBox>(f, "txtMailingLabelPreview").Text;
+                        Text(f, "txtMiddleName", "Rose");
+                        Click(f, "btnSave");
+                    }
                 }
                 else if (f is fAddress) { Text(f, "txtAddress1", "12 Screen Row"); Text(f, "txtCity", "Apex"); Text(f, "txtState", "NC"); Text(f, "txtZip", "27502"); Click(f, "btnSave"); }
                 else if (f is fPersonContact) { Pick(f, "cboContactType", "Home Email"); Text(f, "txtContact", "cleo@screen.org"); Click(f, "btnSave"); }
@@ -222,6 +234,8 @@ namespace EldeNia.Tests
                 "(select contact from personcontact c where c.personid = p.personid), (select l.codekey || ' ' || to_char(d.datevalue, 'YYYY-MM-DD') from persondate d join lookup l on l.lookupid = d.datetypeid where d.personid = p.personid), " +
                 "(select description from persongroup join groups using (groupid) where personid = p.personid), (select comment from personcomment c where c.personid = p.personid)) " +
                 "from person p where lastname = 'Screenwright'"));
+            Assert.StartsWith("CLEO SCREENWRIGHT" + Environment.NewLine, preview);
+            Assert.Equal("Public", Scalar("select l.codekey from person p join family f using (familynumber) join lookup l on l.lookupid = f.directoryid where p.lastname = 'Screenwright'"));
         }
 
         [Fact]
@@ -385,7 +399,12 @@ namespace EldeNia.Tests
         {
             string file = OCDDymo.cDymo.LabelFile;
             long before = File.Exists(file) ? new FileInfo(file).Length : 0;
-            OnPeople(() => AddPerson("Pia", "Dymolabel", address: "9 Dymo Way"), f => Menu(f, "mailingLabelsSelectedRecordsToolStripMenuItem"), (f, n) =>
+            OnPeople(() =>
+            {
+                var p = AddPerson("Pia", "Dymolabel", address: "9 Dymo Way");
+                ui.App.Database.Execute("insert into address (familynumber, address1, city, state, zip, enddate) values (@p0, '1 Gone Rd', 'Cary', 'NC', '27513', localtimestamp - interval '1 day')", p.FamilyId);
+                return p;
+            }, f => Menu(f, "mailingLabelsSelectedRecordsToolStripMenuItem"), (f, n) =>
             {
                 if (f is fMailLabelFormatSelector) { Pick(f, "cboFormat", "Mr. John Smith Jr."); Get<RadioButton>(f, "rdoDymo").Checked = true; Click(f, "btnOK"); }
             });
@@ -582,12 +601,21 @@ namespace EldeNia.Tests
         {
             cPerson p = null;
             answerNo = true;
-            OnPeople(() => p = AddPerson("Bo", "Deceasewarn", email: "bo@warn.org"), Change, (f, n) =>
+            OnPeople(() =>
+            {
+                p = AddPerson("Bo", "Deceasewarn", email: "bo@warn.org");
+                var g = new cAdultSmallGroupManager.cGroup("admin") { Description = "Deceasewarn Group", GroupTypeID = Convert.ToInt32(Scalar("select lookupid from lookup where lookuptype = 'AdultSmallGroupType' and codekey = 'Bible'")) };
+                Assert.True(ui.App.AdultSmallGroupManager.Add(g));
+                Assert.True(ui.App.PersonManager.SmallGroupManager.Add(new cPersonAdultSmallGroup("admin") { PersonID = p.PersonId, AdultSmallGroupID = g.AdultSmallGroupID,
+                    StartDate = DateTime.Today.AddDays(-30), AdultSmallGroupRoleID = Convert.ToInt32(Scalar("select lookupid from lookup where lookuptype = 'AdultSmallGroupRole' and codekey = 'Member'")) }));
+                return p;
+            }, Change, (f, n) =>
             {
                 if (f is fPerson && n == 1) { Pick(f, "cboChurchStatus", "Deceased"); Click(f, "btnSave"); f.Close(); }
             });
             Assert.StartsWith("This person has:", questions[0]);
             Assert.Contains("1 Contact that should be removed", questions[0]);
+            Assert.Contains("1 Adult Small Group that should be removed", questions[0]);
             Assert.Equal("Guest", Status(p));
         }
 

@@ -301,6 +301,17 @@ namespace EldeNia.Tests
         }
 
         [Fact]
+        public void GoldAndContactReportsRunForTheFirstServiceInTheList()
+        {
+            string gold = null, contact = null;
+            var ui = Run(
+                ("mnuCInReportsGold", f => { UiDriver.Find<ComboBox>(f, "cboService").SelectedIndex = 0; Tick(f, C1, C2); gold = Print(f, "GoldReport.htm"); }),
+                ("mnuCInReportsContact", f => { UiDriver.Find<ComboBox>(f, "cboService").SelectedIndex = 0; Tick(f, C1, C2); contact = Print(f, "ContactReport.htm"); }));
+            Assert.DoesNotContain("Please select a service", ui.Messages);
+            Assert.Contains("<html", gold + contact);
+        }
+
+        [Fact]
         public void ContactReportGroupsTheChildrenWhoCameToOrPreferTheServiceBySmallGroup()
         {
             string html = null;

@@ -132,7 +132,7 @@ namespace EldeNia.Tests
         public void ServiceClassGetsAFlagWithItsSmallGroups()
         {
             int serviceId = 0;
-            string rule = null, flags = null;
+            string rule = null, flags = null, shown = null;
             Run((f, n) =>
             {
                 if (f is fMain && n == 1) { AddClass("Setup Flag Class", true); serviceId = AddService("Setup Flag Service"); }
@@ -157,7 +157,7 @@ namespace EldeNia.Tests
                 {
                     if (n == 1) Click(f, "btnAdd");
                     else if (n == 2) { Grid(f).Rows[0].Selected = true; Click(f, "btnRuleDetails"); }
-                    else if (rule != null) f.Close();
+                    else if (rule != null) { shown = Grid(f).Rows[0].Cells["Small Groups"].Value.ToString(); f.Close(); }
                 }
                 else if (f is fServiceClassFlag)
                 {
@@ -173,6 +173,7 @@ namespace EldeNia.Tests
                 }
             });
             Assert.Equal("Child with Preferred Service: 2 Attends: Attends Two Services", rule);
+            Assert.Equal("Gold", shown);
             Assert.Equal("1", flags);
             var t = ui.App.Database.GetDataTable(
                 "select r.preferredserviceid || ' ' || f.codekey || ' ' || g.codekey from smallgrouprule r join serviceclass sc using (serviceclassid) " +
@@ -215,6 +216,27 @@ namespace EldeNia.Tests
             var c = ui.App.ClassManager.GetRecord(new cClass("admin") { ClassId = Scalar("select classid from class where description = @p0", name) });
             Assert.Equal(new[] { 7, 9, 2, 12 }, new[] { c.LowAge, c.HighAge, c.AutoPrintCopies, c.ClassroomCapacity });
             Assert.False(c.InUse);
+            Assert.Empty(ui.Messages);
+        }
+
+        [Fact]
+        public void ClassSavesTheWholeNumbersTypedIntoItsBoxes()
+        {
+            const string name = "Setup Typed Class";
+            Run((f, n) =>
+            {
+                if (f is fMain) Main(f, n, "mnuSetupClasses");
+                else if (f is fClasses) { if (n == 1) Click(f, "btnAdd"); else f.Close(); }
+                else if (f is fClass)
+                {
+                    UiDriver.Find<OCDTextControl>(f, "txtDescription").Focus();
+                    UiDriver.Keys(f, () => Click(f, "btnSave"), "type \"" + name + "\"", "key Tab Tab space Tab", "type 4", "key Tab", "type 5",
+                        "key Tab", "type 1", "key Tab", "type 7", "key Tab Tab", "type 12", "key Tab");
+                }
+            });
+            var c = ui.App.ClassManager.GetRecord(new cClass("admin") { ClassId = Scalar("select classid from class where description = @p0", name) });
+            Assert.Equal(new[] { 4, 5, 1, 7, 12 }, new[] { c.LowAge, c.HighAge, c.AutoPrintCopies, c.SortOrder, c.ClassroomCapacity });
+            Assert.True(c.InUse);
             Assert.Empty(ui.Messages);
         }
 

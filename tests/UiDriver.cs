@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,6 +18,8 @@ namespace EldeNia.Tests
         public readonly List<Form> Seen = new List<Form>();
         public readonly List<string> Messages = new List<string>();
         public cApplication App;
+        Exception error;
+        static UiDriver current;
 
         public static T Find<T>(Form form, string name) where T : Control
         {
@@ -40,7 +43,8 @@ namespace EldeNia.Tests
         /// </summary>
         public void Run(Func<Form, bool> step, int timeoutSeconds = 60)
         {
-            Exception error = null;
+            error = null;
+            current = this;
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -64,11 +68,7 @@ namespace EldeNia.Tests
                                 Click(top, "btnOK");
                             }
                         }
-                        catch (Exception ex)
-                        {
-                            error = error ?? ex;
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
-                        }
+                        catch (Exception ex) { Fail(ex); }
                     }));
                 };
                 timer.Start();
@@ -83,6 +83,30 @@ namespace EldeNia.Tests
             if (!thread.Join(timeoutSeconds * 1000))
                 throw new TimeoutException("the program did not finish; forms seen: " + string.Join(", ", Seen.Select(f => f.GetType().Name)));
             if (error != null) throw new Exception("UI run failed", error);
+        }
+
+        void Fail(Exception ex)
+        {
+            error = error ?? ex;
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+        }
+
+        /// <summary>
+        /// Types as a user does: the form gets the keyboard and xdotool sends the keys through X
+        /// (e.g. "type 4", "key Tab"); then runs once the program has taken them.
+        /// </summary>
+        public static void Keys(Form form, Action then, params string[] keys)
+        {
+            foreach (string k in new[] { "windowfocus --sync " + form.Handle.ToInt64() }.Concat(keys))
+                Process.Start("xdotool", k).WaitForExit();
+            var timer = new System.Windows.Forms.Timer { Interval = 700 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Dispose();
+                try { then(); }
+                catch (Exception ex) { current.Fail(ex); }
+            };
+            timer.Start();
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace EldeNia.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OCDCalendar));
             this.btnShowCalendar = new System.Windows.Forms.Button();
-            this.txtDate = new System.Windows.Forms.MaskedTextBox();
+            this.txtDate = new EldeNia.Controls.OCDMaskedTextBox();
             this.SuspendLayout();
             // 
             // btnShowCalendar
@@ -62,6 +62,6 @@ namespace EldeNia.Controls
         #endregion
 
         private System.Windows.Forms.Button btnShowCalendar;
-        private System.Windows.Forms.MaskedTextBox txtDate;
+        private EldeNia.Controls.OCDMaskedTextBox txtDate;
     }
 }

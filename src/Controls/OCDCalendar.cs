@@ -182,6 +182,8 @@ namespace EldeNia.Controls
         }
         private void txtDate_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // The box's key presses are the control's own, for the forms' KeyPress handlers.
+            OnKeyPress(e);
             if (ReadOnly)
             {
                 return;

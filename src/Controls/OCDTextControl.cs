@@ -72,12 +72,6 @@ namespace EldeNia.Controls
 			{
 				this.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(this.Text);
 			}
-			if (_NumbersOnly && _AllowDecimals && this.Text.Trim().Length > 0)
-			{
-				decimal _value;
-				if (decimal.TryParse(this.Text, out _value))
-					this.Text = _value.ToString("F" + _DecimalPlaces);
-			}
 			if (_RequiredFieldValidation)
 			{
 				this.BackColor = (this.Text.Trim().Length == 0) ? Color.LemonChiffon : Color.White;

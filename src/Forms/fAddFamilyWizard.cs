@@ -772,6 +772,7 @@ namespace EldeNia.Forms
                 txtLastName.Text     = dr.Cells[_LastNameCol].Value.ToString();
                 txtFirstName.Text    = dr.Cells[_FirstNameCol].Value.ToString();
                 cboChildGender.Text  = dr.Cells[_GenderCol].Value.ToString();
+                chkGuest.Checked     = Convert.ToBoolean(dr.Cells[_GuestCol].Value);
                 cboClass.SelectedValue = Convert.ToInt32(dr.Cells[_ClassIdCol].Value.ToString());
                 // repopAllergies only sets checks and never clears them. It relies on
                 // clearChildEdit having unchecked every item when the editor last closed.

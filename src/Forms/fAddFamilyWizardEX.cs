@@ -759,6 +759,7 @@ namespace EldeNia.Forms
                 this.txtLastName.Text = dgvr.Cells[_LastNameCol].Value.ToString();
                 this.txtFirstName.Text = dgvr.Cells[_FirstNameCol].Value.ToString();
                 this.cboChildGender.Text = dgvr.Cells[_GenderCol].Value.ToString();
+                this.chkGuest.Checked = Convert.ToBoolean(dgvr.Cells[_GuestCol].Value);
                 // The id cells hold strings, so they are converted back to int to match the
                 // combos' integer ValueMember.
                 this.cboClass.SelectedValue = Convert.ToInt32(dgvr.Cells[_ClassIdCol].Value.ToString());

@@ -10,9 +10,6 @@ namespace EldeNia.Forms
             // 
             // fAdultSmallGroupMeetingFrequencies
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(644, 419);
             this.formText = "Adult Small Group Meeting Frequencies";
             this.Name = "fAdultSmallGroupMeetingFrequencies";
             this.Text = "Adult Small Group Meeting Frequencies";

@@ -41,6 +41,8 @@ namespace EldeNia.Forms
             this.btnMessageOffice = new System.Windows.Forms.Button();
             this.btnReadMessages = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
+            this.lblCheckInMessage = new System.Windows.Forms.Label();
+            this.txtCheckInMessage = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.grvFamilies)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grvParents)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grvChildren)).BeginInit();
@@ -316,6 +318,29 @@ namespace EldeNia.Forms
             this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblStatus.Text = "";
             // 
+            // lblCheckInMessage
+            // 
+            this.lblCheckInMessage.BackColor = System.Drawing.Color.Transparent;
+            this.lblCheckInMessage.AutoSize = true;
+            this.lblCheckInMessage.Location = new System.Drawing.Point(362, 522);
+            this.lblCheckInMessage.Name = "lblCheckInMessage";
+            this.lblCheckInMessage.Size = new System.Drawing.Size(160, 13);
+            this.lblCheckInMessage.TabIndex = 24;
+            this.lblCheckInMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblCheckInMessage.Text = "Message for Check In Stations";
+            // 
+            // txtCheckInMessage
+            // 
+            this.txtCheckInMessage.Location = new System.Drawing.Point(362, 538);
+            this.txtCheckInMessage.Multiline = true;
+            this.txtCheckInMessage.Name = "txtCheckInMessage";
+            this.txtCheckInMessage.ReadOnly = true;
+            this.txtCheckInMessage.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtCheckInMessage.Size = new System.Drawing.Size(520, 52);
+            this.txtCheckInMessage.TabIndex = 25;
+            this.txtCheckInMessage.TabStop = false;
+            this.txtCheckInMessage.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // 
             // fCheckIn
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -345,6 +370,8 @@ namespace EldeNia.Forms
             this.Controls.Add(this.btnMessageOffice);
             this.Controls.Add(this.btnReadMessages);
             this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.lblCheckInMessage);
+            this.Controls.Add(this.txtCheckInMessage);
             this.formText = "Children's Check In";
             this.Name = "fCheckIn";
             this.Text = "Children's Check In";
@@ -374,6 +401,8 @@ namespace EldeNia.Forms
             this.Controls.SetChildIndex(this.btnMessageOffice, 0);
             this.Controls.SetChildIndex(this.btnReadMessages, 0);
             this.Controls.SetChildIndex(this.lblStatus, 0);
+            this.Controls.SetChildIndex(this.lblCheckInMessage, 0);
+            this.Controls.SetChildIndex(this.txtCheckInMessage, 0);
             ((System.ComponentModel.ISupportInitialize)(this.grvFamilies)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grvParents)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grvChildren)).EndInit();
@@ -408,5 +437,7 @@ namespace EldeNia.Forms
         private System.Windows.Forms.Button btnMessageOffice;
         private System.Windows.Forms.Button btnReadMessages;
         private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.Label lblCheckInMessage;
+        private System.Windows.Forms.TextBox txtCheckInMessage;
     }
 }

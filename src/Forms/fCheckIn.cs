@@ -109,6 +109,7 @@ namespace EldeNia.Forms
             _FamilyNumber = string.Empty;
             grvParents.DataSource = null;
             grvChildren.DataSource = null;
+            txtCheckInMessage.Text = string.Empty;
         }
 
         /// <summary>
@@ -123,6 +124,9 @@ namespace EldeNia.Forms
             grvChildren.Columns["ClassId"].Visible = false;
             grvChildren.Columns["SmallGroupId"].Visible = false;
             lblStatus.Text = string.Format("Family # {0}", familyNumber);
+            cFamily family = new cFamily(_App.Settings.UserId);
+            family.FamilyId = number;
+            txtCheckInMessage.Text = _App.PersonManager.FamilyManager.GetRecord(family).CheckInComment;
         }
 
         private void fillTickGrid(DataGridView grid, DataTable dt, string tickColumn)

@@ -261,6 +261,7 @@ namespace EldeNia.Forms
             this.grvAccounts.Name = "grvAccounts";
             this.grvAccounts.Size = new System.Drawing.Size(317, 457);
             this.grvAccounts.TabIndex = 14;
+            this.grvAccounts.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grvAccounts_ColumnHeaderMouseClick);
             // 
             // cboCampus
             // 
@@ -316,6 +317,7 @@ namespace EldeNia.Forms
             this.txtAmount.Size = new System.Drawing.Size(90, 20);
             this.txtAmount.TabIndex = 8;
             this.txtAmount.Text = "0";
+            this.txtAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAmount_KeyPress);
             // 
             // lblRecords
             // 
@@ -350,6 +352,7 @@ namespace EldeNia.Forms
             this.dtpEndDate.ReadOnly = false;
             this.dtpEndDate.Size = new System.Drawing.Size(100, 23);
             this.dtpEndDate.TabIndex = 4;
+            this.dtpEndDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpEndDate_KeyPress);
             this.dtpEndDate.Value = new System.DateTime(((long)(0)));
             // 
             // label3
@@ -384,6 +387,7 @@ namespace EldeNia.Forms
             this.dtpStartDate.ReadOnly = false;
             this.dtpStartDate.Size = new System.Drawing.Size(100, 23);
             this.dtpStartDate.TabIndex = 2;
+            this.dtpStartDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpStartDate_KeyPress);
             this.dtpStartDate.Value = new System.DateTime(((long)(0)));
             // 
             // popupGrid

@@ -724,9 +724,9 @@ namespace EldeNia.Forms
                             updPerson.PreferredName = this.grvChildren.Rows[row].Cells[_ChildPreferredNameCol].Value.ToString();
                             changed = true;
                         }
-                        // The grid's ClassId is compared with ClassId even in youth mode, where
-                        // the value written is SchoolGradeId.
-                        if (updPerson.ClassId != Convert.ToInt32(this.grvChildren.Rows[row].Cells[_ClassIdCol].Value.ToString()))
+                        // In youth mode the grid's ClassId holds the school grade.
+                        int oldClassId = this._YouthCheckIn ? updPerson.SchoolGradeId : updPerson.ClassId;
+                        if (oldClassId != Convert.ToInt32(this.grvChildren.Rows[row].Cells[_ClassIdCol].Value.ToString()))
                         {
                             // create a WorkFlow record that the Child's Class was changed
                             cWorkflow wf = new cWorkflow(string.Format("{0} ({1})", this._App.Settings.CheckInUserInitials, this._App.Settings.UserId));
@@ -735,14 +735,14 @@ namespace EldeNia.Forms
                             wf.PrimaryKey = updPerson.PersonId;
                             wf.TableName = "tblPerson";
                             wf.FieldType = "int";
-                            wf.OldValue = updPerson.ClassId.ToString();
+                            wf.OldValue = oldClassId.ToString();
                             wf.NewValue = this.grvChildren.Rows[row].Cells[_ClassIdCol].Value.ToString();
                             wf.WorkflowTypeId = this._App.Lookups.GetWorkflowTypeId("CheckInDataChangedAck");
                             wf.Description = string.Format("{0} {1} (Child Class change)", updPerson.FirstName, updPerson.LastName);
-                            // The old class name is looked up by id, while the new name is taken
-                            // from the grid's Class cell that saveChild filled from the combo
-                            // text.
-                            wf.Description = string.Format("{0} From Class: {1} to {2}", wf.Description, this._App.Lookups.GetClassNameById(updPerson.ClassId), this.grvChildren.Rows[row].Cells[_ClassCol].Value);
+                            // The old class (or grade) name is looked up by id, while the new name
+                            // is taken from the grid's Class cell that saveChild filled from the
+                            // combo text.
+                            wf.Description = string.Format("{0} From Class: {1} to {2}", wf.Description, this._YouthCheckIn ? this._App.Lookups.GetSchoolGradeNameById(oldClassId) : this._App.Lookups.GetClassNameById(updPerson.ClassId), this.grvChildren.Rows[row].Cells[_ClassCol].Value);
                             wf.FieldName = _ClassIdCol;
                             this._App.WorkflowManager.Add(wf);
                             if (this._YouthCheckIn)
@@ -1549,18 +1549,22 @@ namespace EldeNia.Forms
             {
                 DataGridViewCell cell = this.grvParents.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 // EditedFormattedValue is used so the text being typed is proper-cased, not the
-                // value from before the edit.
-                cell.Value = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                // value from before the edit. It is set only when it differs, as Mono raises
+                // CellValueChanged again for every set.
+                string name = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                if (!name.Equals(cell.Value)) cell.Value = name;
             }
             if (e.ColumnIndex == _ParentLastNameColIndex)
             {
                 DataGridViewCell cell = this.grvParents.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                cell.Value = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                string name = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                if (!name.Equals(cell.Value)) cell.Value = name;
             }
             if (e.ColumnIndex == _ParentPreferredNameColIndex)
             {
                 DataGridViewCell cell = this.grvParents.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                cell.Value = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                string name = cStrings.ProperIfNeeded(cell.EditedFormattedValue.ToString());
+                if (!name.Equals(cell.Value)) cell.Value = name;
             }
 
             if (e.ColumnIndex >= 0)

@@ -20,6 +20,7 @@ namespace EldeNia.Forms
             this.label1 = new System.Windows.Forms.Label();
             this.lblRecords = new System.Windows.Forms.Label();
             this.grvAccounts = new System.Windows.Forms.DataGridView();
+            this.btnAdd = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnExport = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grvAccounts)).BeginInit();
@@ -32,7 +33,7 @@ namespace EldeNia.Forms
             this.label1.Location = new System.Drawing.Point(12, 9);
             this.label1.Name = "label1";
             this.label1.TabIndex = 0;
-            this.label1.Text = "GL Accounts (add a new account in the last row)";
+            this.label1.Text = "GL Accounts";
             // 
             // lblRecords
             // 
@@ -55,14 +56,25 @@ namespace EldeNia.Forms
             this.grvAccounts.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grvAccounts_CellValueChanged);
             this.grvAccounts.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grvAccounts_DataError);
             // 
+            // btnAdd
+            // 
+            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Location = new System.Drawing.Point(12, 345);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnAdd.TabIndex = 3;
+            this.btnAdd.Text = "Add";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
             // btnSave
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Location = new System.Drawing.Point(12, 345);
+            this.btnSave.Location = new System.Drawing.Point(93, 345);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
-            this.btnSave.TabIndex = 3;
+            this.btnSave.TabIndex = 4;
             this.btnSave.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
@@ -70,10 +82,10 @@ namespace EldeNia.Forms
             // 
             this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnExport.UseVisualStyleBackColor = true;
-            this.btnExport.Location = new System.Drawing.Point(93, 345);
+            this.btnExport.Location = new System.Drawing.Point(174, 345);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(75, 23);
-            this.btnExport.TabIndex = 4;
+            this.btnExport.TabIndex = 5;
             this.btnExport.Text = "Export";
             this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
@@ -85,6 +97,7 @@ namespace EldeNia.Forms
             this.Controls.Add(this.label1);
             this.Controls.Add(this.lblRecords);
             this.Controls.Add(this.grvAccounts);
+            this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnExport);
             this.formText = "GL Accounts";
@@ -94,6 +107,7 @@ namespace EldeNia.Forms
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fGivingAccounts_FormClosing);
             this.Controls.SetChildIndex(this.btnExport, 0);
             this.Controls.SetChildIndex(this.btnSave, 0);
+            this.Controls.SetChildIndex(this.btnAdd, 0);
             this.Controls.SetChildIndex(this.grvAccounts, 0);
             this.Controls.SetChildIndex(this.lblRecords, 0);
             this.Controls.SetChildIndex(this.label1, 0);
@@ -107,6 +121,7 @@ namespace EldeNia.Forms
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lblRecords;
         private System.Windows.Forms.DataGridView grvAccounts;
+        private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnExport;
     }

@@ -6,7 +6,7 @@ namespace EldeNia.Forms
 {
     /// <summary>
     /// Setup > Financial Setup > GL Accounts: the GL accounts gifts are split over, edited in the
-    /// grid (a new account goes in the last, empty row) and written back with Save.
+    /// grid (Add gives a new account an empty row) and written back with Save.
     /// </summary>
     public partial class fGivingAccounts : fBaseForm
     {
@@ -35,7 +35,6 @@ namespace EldeNia.Forms
             _App.FormUtils.FormatAndFillGrid(grvAccounts, _Accounts, DataGridViewAutoSizeColumnsMode.DisplayedCells);
             // FormatAndFillGrid makes the grid read-only; here the cells are edited in place.
             grvAccounts.ReadOnly = false;
-            grvAccounts.AllowUserToAddRows = true;
             grvAccounts.SelectionMode = DataGridViewSelectionMode.CellSelect;
             grvAccounts.Columns[0].ReadOnly = true;
             grvAccounts.Columns[0].Visible = _App.Settings.ShowRecordIdsInGrids;
@@ -45,6 +44,14 @@ namespace EldeNia.Forms
 
         private void grvAccounts_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            formDirty = true;
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            _Accounts.Rows.Add(_Accounts.NewRow());
+            grvAccounts.CurrentCell = grvAccounts.Rows[grvAccounts.Rows.Count - 1].Cells["CodeKey"];
+            grvAccounts.BeginEdit(true);
             formDirty = true;
         }
 

@@ -441,9 +441,7 @@ namespace EldeNia.Forms {
             txtHomePhone.Text = _family.HomePhone;
             _App.FormUtils.FormatTab(tabHomePhone, (txtHomePhone.Text.Trim().Length));
 
-            // The value is set as a string while Id may be numeric; a type mismatch leaves the
-            // selection unchanged.
-            cboHomePhonePublicDisplay.SelectedValue = _family.DirectoryId.ToString();
+            cboHomePhonePublicDisplay.SelectedValue = _family.DirectoryId;
 
             txtCheckInComment.Text = _family.CheckInComment;
             chkAdultSmallGroupAdmin.Checked = _person.AdultSmallGroupAdmin;
@@ -830,9 +828,7 @@ namespace EldeNia.Forms {
                     sb.AppendFormat("Was a member of a Giving Unit and should now be removed{0}", Environment.NewLine);
                 }
 
-                // The count must be above one to enter this block, so the singular wording inside
-                // is never reached.
-                if (grvAdultSmallGroups.Rows.Count > 1) {
+                if (grvAdultSmallGroups.Rows.Count > 0) {
                     if (grvAdultSmallGroups.Rows.Count == 1) {
                         sb.AppendFormat("{0} Adult Small Group that should be removed{1}", grvAdultSmallGroups.Rows.Count,
                                         Environment.NewLine);

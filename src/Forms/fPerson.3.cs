@@ -913,9 +913,8 @@ namespace EldeNia.Forms
             string city = "Cary";
             string state = "NC";
             string zip = "27513";
-            // getFamilyMemberFirstName returns "N/A" when no member has the relation. That is
-            // non-blank, so the HusbandWife fallback below only applies when a matched name is
-            // blank.
+            // getFamilyMemberFirstName returns a blank name when no member has the relation, and
+            // the HusbandWife fallback below then applies.
             string wifeFirstName = getFamilyMemberFirstName("Wife");
             string husbandFirstName = getFamilyMemberFirstName("Husband");
             string labelTitleName = string.Empty;
@@ -937,8 +936,8 @@ namespace EldeNia.Forms
             EldeNia.Classes.cMailingLabelFormatItem mi = (EldeNia.Classes.cMailingLabelFormatItem)cboMailingLabelFormat.SelectedItem;
 
             // mi.Format is a composite format string whose placeholders must match the arguments
-            // of each case. Family takes one, Person two, HusbandWife three, or two in its
-            // fallback. An unknown CodeKey leaves an empty title line.
+            // of each case. Family takes one, Person two, HusbandWife three; its fallback names
+            // the person as "first last". An unknown CodeKey leaves an empty title line.
             switch (mi.CodeKey)
             {
                 case "Family":
@@ -954,7 +953,7 @@ namespace EldeNia.Forms
                 case "HusbandWife":
                     if (husbandFirstName.Trim().Length == 0 || wifeFirstName.Trim().Length == 0)
                     {
-                        labelTitleName = string.Format(mi.Format, txtFirstName.Text, txtLastName.Text);
+                        labelTitleName = string.Format("{0} {1}", txtFirstName.Text, txtLastName.Text);
                     }
                     else
                     {
@@ -983,7 +982,7 @@ namespace EldeNia.Forms
                 }
             }
 
-            return "N/A";
+            return string.Empty;
         }
 
         /// <summary>

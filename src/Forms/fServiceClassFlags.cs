@@ -181,12 +181,14 @@ namespace EldeNia.Forms
                     return;
                 }
             }
-            serviceClassFlagDetails();
+            if (serviceClassFlagDetails())
+                getRecords();
         }
 
         private void grvResults_DoubleClick(object sender, EventArgs e)
         {
-            serviceClassFlagDetails();
+            if (serviceClassFlagDetails())
+                getRecords();
         }
 
         private Boolean serviceClassFlagDetails()
@@ -207,8 +209,7 @@ namespace EldeNia.Forms
 
             f.EngageAutoShutdown();
 
-            // The result of the details dialog is returned, but both callers ignore it, and the
-            // grid is not refreshed afterwards.
+            // A save in the details dialog makes the callers refresh the grid.
             return (f.ShowDialog() == DialogResult.OK);
         }
 

@@ -88,8 +88,7 @@ namespace EldeNia.Reports {
         }
 
         private void btnPrint_Click(object sender, System.EventArgs e) {
-            // Index 0 of the service combo counts as no service chosen.
-            if (this.cboService.SelectedIndex <= 0) {
+            if (this.cboService.SelectedIndex < 0) {
                 _App.WinUtils.MessageOK("Please select a service", "Error");
             } else if (this.getSelectedClasses(true).Length == 0) {
                 _App.WinUtils.MessageOK("Please select at least 1 class", "Error");

@@ -107,9 +107,7 @@ namespace EldeNia.Reports
         {
 
 
-            // Index 0 is treated as no choice, so the first combo entry cannot be used as a
-            // service.
-            if (cboService.SelectedIndex <= 0)
+            if (cboService.SelectedIndex < 0)
             {
                 _App.WinUtils.MessageOK("Please select a service", "Error");
                 return;
