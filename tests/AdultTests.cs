@@ -49,14 +49,14 @@ namespace EldeNia.Tests
 
         private static int LookupId(UiDriver ui, string type, string codeKey) => Count(ui, "select lookupid from lookup where lookuptype = @p0 and codekey = @p1", type, codeKey);
 
-        private static int Group(UiDriver ui, string name, int typeId = 0)
+        internal static int Group(UiDriver ui, string name, int typeId = 0)
         {
             var g = new cAdultSmallGroupManager.cGroup("admin") { Description = name, GroupTypeID = typeId > 0 ? typeId : LookupId(ui, "AdultSmallGroupType", "Bible") };
             Assert.True(ui.App.AdultSmallGroupManager.Add(g));
             return g.AdultSmallGroupID;
         }
 
-        private static void Member(UiDriver ui, int personId, int groupId, int roleId = 0)
+        internal static void Member(UiDriver ui, int personId, int groupId, int roleId = 0)
         {
             var m = new cPersonAdultSmallGroup("admin") { PersonID = personId, AdultSmallGroupID = groupId, StartDate = DateTime.Today.AddDays(-30),
                 AdultSmallGroupRoleID = roleId > 0 ? roleId : LookupId(ui, "AdultSmallGroupRole", "Member") };

@@ -604,10 +604,7 @@ namespace EldeNia.Tests
             OnPeople(() =>
             {
                 p = AddPerson("Bo", "Deceasewarn", email: "bo@warn.org");
-                var g = new cAdultSmallGroupManager.cGroup("admin") { Description = "Deceasewarn Group", GroupTypeID = Convert.ToInt32(Scalar("select lookupid from lookup where lookuptype = 'AdultSmallGroupType' and codekey = 'Bible'")) };
-                Assert.True(ui.App.AdultSmallGroupManager.Add(g));
-                Assert.True(ui.App.PersonManager.SmallGroupManager.Add(new cPersonAdultSmallGroup("admin") { PersonID = p.PersonId, AdultSmallGroupID = g.AdultSmallGroupID,
-                    StartDate = DateTime.Today.AddDays(-30), AdultSmallGroupRoleID = Convert.ToInt32(Scalar("select lookupid from lookup where lookuptype = 'AdultSmallGroupRole' and codekey = 'Member'")) }));
+                AdultTests.Member(ui, p.PersonId, AdultTests.Group(ui, "Deceasewarn Group"));
                 return p;
             }, Change, (f, n) =>
             {
