@@ -15,15 +15,19 @@ namespace EldeNia.Classes
 
             if (hive == Hive.LocalMachine)
             {
-                // CreateSubKey opens the key, or creates it if it is missing. A read can therefore
-                // create an empty key, and it needs write access to the hive.
-                rKey = Registry.LocalMachine.CreateSubKey(location + appName);
+                // OpenSubKey opens the key read-only and returns null if it is missing, so a read
+                // needs no write access to the hive.
+                rKey = Registry.LocalMachine.OpenSubKey(location + appName);
             }
             else
             {
                 rKey = Registry.CurrentUser.CreateSubKey(location + appName);
             }
-            // The default is returned only when the value is missing. A null default makes
+            if (rKey == null)
+            {
+                return defaultValue;
+            }
+            // The default is returned when the key or the value is missing. A null default makes
             // ToString throw.
             retVal = rKey.GetValue(setting, defaultValue).ToString();
             rKey.Close();
