@@ -2,6 +2,7 @@
 
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using EldeNia.Forms;
 using EldeNia.Classes;
@@ -107,13 +108,13 @@ namespace EldeNia.Controls
         }
        
         /// <summary>
-        /// This parses with the current culture, the same one Convert.ToDateTime uses in Value, so
-        /// text accepted here converts without error.
+        /// This parses month-first with the invariant culture, the same one Convert.ToDateTime uses
+        /// in Value, so text accepted here converts without error.
         /// </summary>
         private bool isDate(string dateString)
         {
             DateTime test = System.DateTime.Today;
-            return DateTime.TryParse(dateString, out test);
+            return DateTime.TryParse(dateString, CultureInfo.InvariantCulture, DateTimeStyles.None, out test);
            
         }
 
@@ -125,7 +126,7 @@ namespace EldeNia.Controls
             {
                 if (isDate(txtDate.Text))
                 {
-                    return Convert.ToDateTime(txtDate.Text);
+                    return Convert.ToDateTime(txtDate.Text, CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -559,6 +560,10 @@ namespace EldeNia.Controls
         /// </summary>
         private void txtDate_KeyUp(object sender, KeyEventArgs e)
         {
+            if (Value == DateTime.MinValue)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Prior)
             {
                 Value = Value.AddYears(1);
@@ -587,13 +592,13 @@ namespace EldeNia.Controls
         {
             if (isDate(txtDate.Text))
             {
-                if (!validateNewDate(Convert.ToDateTime(txtDate.Text)))
+                if (!validateNewDate(Convert.ToDateTime(txtDate.Text, CultureInfo.InvariantCulture)))
                 {
-                    if (Convert.ToDateTime(txtDate.Text) < MinDate)
+                    if (Convert.ToDateTime(txtDate.Text, CultureInfo.InvariantCulture) < MinDate)
                     {
                         Value = MinDate;
                     }
-                    if (Convert.ToDateTime(txtDate.Text) > MaxDate)
+                    if (Convert.ToDateTime(txtDate.Text, CultureInfo.InvariantCulture) > MaxDate)
                     {
                         Value = MaxDate;
                     }
