@@ -253,7 +253,8 @@ namespace EldeNia.Controls
                 e.Graphics.FillPath(gradient, pathPanel);
 
                 // The border is drawn at 180 alpha of BorderColor, whatever alpha that colour had.
-                e.Graphics.DrawPath(new Pen(Color.FromArgb(180, BorderColor), _borderWidth), pathPanel);
+                using (Pen borderPen = new Pen(Color.FromArgb(180, BorderColor), _borderWidth))
+                    e.Graphics.DrawPath(borderPen, pathPanel);
 
                 if (_image != null)
                 {
@@ -270,10 +271,12 @@ namespace EldeNia.Controls
                     // the body width and CaptionHeight. Because it is rounded at all four corners,
                     // its lower corners are rounded too.
                     rectShadow = new Rectangle(0, 0, this.Width - offset - 1, _captionHeight);
+                    pathPanel.Dispose();
                     pathPanel = GetRoundPath(rectShadow, depth);
 
                     // The start and end colours are the same, so this linear gradient paints a
                     // single solid colour.
+                    gradient.Dispose();
                     gradient = new LinearGradientBrush(rectShadow,
                         _captionBackColor,
                         _captionBackColor,
@@ -287,8 +290,14 @@ namespace EldeNia.Controls
                         Font captionFont = new Font("Arial", 10);
                         SolidBrush brush = new SolidBrush(_captionForeColor);
                         e.Graphics.DrawString(_caption, captionFont, brush, 7.0f, 7.0f);
+                        brush.Dispose();
+                        captionFont.Dispose();
                     }
                 }
+
+                pathShadow.Dispose();
+                pathPanel.Dispose();
+                gradient.Dispose();
             }
         }
 
