@@ -311,16 +311,19 @@ namespace EldeNia.Controls
                 }
 
                 // The border is drawn after the fill so the fill does not cover the stroke.
-                e.Graphics.DrawPath(new Pen(Color.FromArgb(180, _borderColor), _borderWidth), path1);
+                using (Pen borderPen = new Pen(Color.FromArgb(180, _borderColor), _borderWidth))
+                    e.Graphics.DrawPath(borderPen, path1);
 
                 // The caption reuses the same corner radius, so its top corners match the body,
                 // and its bottom corners are rounded as well.
                 if (_captionHeight > 0)
                 {
                     r1 = new Rectangle(0, 0, Width - shadowOffset - 1, _captionHeight);
+                    path1.Dispose();
                     path1 = GetRoundPath(r1, RCR);
                     // Start and end colors are the same, so this gives a solid fill in
                     // CaptionBackColor.
+                    linGrBrush.Dispose();
                     linGrBrush = new LinearGradientBrush(r1, _captionBackColor, _captionBackColor, LinearGradientMode.Vertical);
                     e.Graphics.FillPath(linGrBrush, path1);
                     if (this.Text.Length > 0)
@@ -331,9 +334,16 @@ namespace EldeNia.Controls
                         // The text is drawn at a fixed 7,7 in 12-point FontName, whatever the
                         // CaptionHeight.
                         e.Graphics.DrawString(this.Text, nfont, sbrush, 7, 7);
+                        nfont.Dispose();
+                        sbrush.Dispose();
                     }
         
                 }
+
+                linGrBrush.Dispose();
+                solidBrush.Dispose();
+                path1.Dispose();
+                path2.Dispose();
 
                 if (_image != null)
                 {
