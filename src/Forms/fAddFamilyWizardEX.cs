@@ -248,7 +248,8 @@ namespace EldeNia.Forms
             this.formDirty = true;
 
             btnPrevious.Enabled = true;
-            handleFinishButton();
+            if (!this.gbChild.Visible)
+                handleFinishButton();
 
             if (this.gbChildren.Visible)
             {
