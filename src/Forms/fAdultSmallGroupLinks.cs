@@ -135,9 +135,6 @@ namespace EldeNia.Forms
 			DataGridViewRow dgr = _App.FormUtils.GetSelectedRow(grvResults);
 			if (dgr !=null)
 			{
-				// Edits the first row in SelectedRows, which may not be the row GetSelectedRow
-				// returned.
-				dgr = grvResults.SelectedRows[0];
 				string id = dgr.Cells[0].Value.ToString();
 				_selectedId = id; 
 				if (readOnly)
@@ -423,6 +420,7 @@ namespace EldeNia.Forms
 			this.Name = "fAdultSmallGroupLinks";
 			this.Text = "Group Links";
 			this.Load += new System.EventHandler(this.fAdultSmallGroupLinks_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fAdultSmallGroupLinks_FormClosing);
 			this.Controls.SetChildIndex(this.btnAdd, 0);
 			this.Controls.SetChildIndex(this.btnChange, 0);
 			this.Controls.SetChildIndex(this.grvResults, 0);
