@@ -181,9 +181,9 @@ namespace EldeNia.Forms
             dr = this._App.FormUtils.GetSelectedRow(grvChildren, "Please select a child's attendance record first");
             if (dr != null)
             {
-                // Pickup codes come only from the first parent row; this throws if the parent grid
-                // has no rows.
-                if (grvParents.Rows[0].Cells[_ParentLabelCode1Col].Value.ToString().Length > 0 || grvParents.Rows[0].Cells[_ParentLabelCode2Col].Value.ToString().Length > 0 || grvParents.Rows[0].Cells[_ParentLabelCode3Col].Value.ToString().Length > 0)
+                // Pickup codes come only from the first parent row; none are listed if the parent
+                // grid has no rows.
+                if (grvParents.Rows.Count > 0 && (grvParents.Rows[0].Cells[_ParentLabelCode1Col].Value.ToString().Length > 0 || grvParents.Rows[0].Cells[_ParentLabelCode2Col].Value.ToString().Length > 0 || grvParents.Rows[0].Cells[_ParentLabelCode3Col].Value.ToString().Length > 0))
                 {
                     if (grvParents.Rows[0].Cells[_ParentLabelCode1Col].Value.ToString().Length > 0)
                         sbPickupList.AppendFormat("1: {0}", grvParents.Rows[0].Cells[_ParentLabelCode1Col].Value);
