@@ -176,7 +176,15 @@ namespace EldeNia.Forms
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            fillObjectFromForm();
+            try
+            {
+                fillObjectFromForm();
+            }
+            catch (FormatException)
+            {
+                _App.WinUtils.MessageOK("Please enter whole numbers in the numeric fields.", "Validation Error!");
+                return;
+            }
             if (_App.ClassManager.Validate(_itm))
             {
                 if (_Id == 0)
