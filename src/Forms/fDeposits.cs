@@ -250,6 +250,7 @@ namespace EldeNia.Forms
                 e.Handled = true;
 
                 addDeposit();
+                txtScan.Clear();
                 // Hide the scan box after every attempt, whether it succeeded or failed. A retry
                 // has to start again from Add.
                 handleGridHeight();
