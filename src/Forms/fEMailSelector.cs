@@ -156,7 +156,7 @@ namespace EldeNia.Forms
 
             for (int cnt = 0; cnt < grvStatus.Rows.Count; cnt++)
             {
-                // Convert.ToBoolean treats a null or DBNull cell as false, so unticked and unset
+                // Convert.ToBoolean treats a null cell as false, so unticked and unset
                 // rows are both skipped.
                 if (Convert.ToBoolean(grvStatus.Rows[cnt].Cells[_StatusCheckedCOL].Value))
                 {
