@@ -120,6 +120,7 @@ namespace EldeNia.Forms {
                 formDirty = false;
                 this.DialogResult = DialogResult.Cancel;
             } else {
+                int previousCampusId = _machine.CampusId;
                 _machine.CampusId = Convert.ToInt32(this.cboCampus.SelectedValue);
                 if (_App.MachineManager.Validate(_machine)) {
                     if (_machine.MachineId == 0) {
@@ -143,6 +144,9 @@ namespace EldeNia.Forms {
                     }
                 } else {
                     _App.WinUtils.MessageOK(_machine.ErrorMessage, "Validation Error!");
+                }
+                if (this.DialogResult != DialogResult.OK) {
+                    _machine.CampusId = previousCampusId;
                 }
             }
         }
