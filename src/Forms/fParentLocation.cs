@@ -100,6 +100,13 @@ namespace EldeNia.Forms
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            int sortOrder;
+            string sortText = this.txtSortOrder.Text.Trim();
+            if (sortText.Length > 0 && !int.TryParse(sortText, out sortOrder))
+            {
+                this._App.WinUtils.MessageOK("Sort order must be a whole number.", "Validation Error!");
+                return;
+            }
             this.fillObjectFromForm();
 
             if (this._App.ParentLocationManager.Validate(_itm))
