@@ -1055,6 +1055,7 @@ string.Format("Emails of this size will most likely fail in a single email.{0}{0
             cboDateType.SelectedIndex = 0;
             chkIncludeLastAttended.Checked = false;
             handleAdvancedFilterIndicator();
+            _clearingSearch = false;
         }
 
         private void fPeople_FormClosing(object sender, FormClosingEventArgs e)
