@@ -652,6 +652,12 @@ namespace EldeNia.Forms
                     sb.AppendFormat("{0} ", word);
                 }
 
+                word = row.Cells[4].Value.ToString().Trim();
+                if (word.Length > 0)
+                {
+                    sb.AppendFormat("{0} ", word);
+                }
+
                 word = row.Cells[5].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
