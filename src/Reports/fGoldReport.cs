@@ -197,7 +197,7 @@ namespace EldeNia.Reports
                 sb.AppendFormat("</td>{0}", Environment.NewLine);
 
                 sb.AppendFormat("<td width='15%'>");
-                    sb.AppendFormat(dt.Rows[i]["FormattedAddress"].ToString());
+                    sb.Append(dt.Rows[i]["FormattedAddress"].ToString());
                 sb.AppendFormat("</td>{0}", Environment.NewLine);
 
                 // Week6 is written first so the columns line up under the oldest-first headings,
