@@ -23,6 +23,7 @@ namespace EldeNia.Forms
             if (_Id == 0)
             {
                 this.Text = "Add Adult Small Group Time of Day";
+                this.txtCodeKey.Enabled = _App.Security.UserHasRole(_App.Settings.UserId, "Developer");
             }
             else
             {

@@ -144,6 +144,7 @@ namespace EldeNia.Forms
 			if (_Id == 0)
 			{
 				Text = "Add Adult Small Group Type";
+				txtCodeKey.Enabled = _App.Security.UserHasRole(_App.Settings.UserId, "Developer");
 			}
 			else
 			{
