@@ -103,7 +103,7 @@ namespace EldeNia.Reports
           resultsData.AppendFormat("</td>{0}", Environment.NewLine);
 
           resultsData.AppendFormat("<td width='60%'>");
-          resultsData.AppendFormat(dgrResults["Address"].ToString());
+          resultsData.Append(dgrResults["Address"].ToString());
           resultsData.AppendFormat("</td>{0}", Environment.NewLine);
 
           resultsData.AppendFormat("</tr>{0}", Environment.NewLine);
