@@ -567,6 +567,7 @@ namespace EldeNia.Tests
             var ui = new UiDriver();
             string last = U("Youthfam"), school = U("School "), stage = "", noSchool = "";
             int listed = -1;
+            bool finishWithUnsavedChild = true;
             void Type(Form f, string name, string text)
             {
                 var c = Find<TextBox>(f, name);
@@ -578,8 +579,9 @@ namespace EldeNia.Tests
             {
                 if (f is fInputBox) return Initials(f, "YF");
                 if (f is fCheckInAdult && stage == "") { stage = "add"; UiDriver.Click(f, "btnAddFamily"); return true; }
-                if (f is fAddFamilyWizardEX)
+                if (f is fAddFamilyWizardEX && stage == "add")
                 {
+                    stage = "wizard";
                     Type(f, "txtLastNameParent1", last);
                     Type(f, "txtFirstNameParent1", "Paula");
                     Pick(f, "cboGenderParent1", "Female");
@@ -593,6 +595,8 @@ namespace EldeNia.Tests
                     Pick(f, "cboSchool", school);
                     UiDriver.Click(f, "btnNext");
                     UiDriver.Click(f, "btnAdd");
+                    UiDriver.Click(f, "btnNext");
+                    finishWithUnsavedChild = Find<Button>(f, "btnFinish").Enabled;
                     Text(f, "txtFirstName", "Sue");
                     Pick(f, "cboChildGender", "Female");
                     noSchool = Find<ComboBox>(f, "cboSchool").Text;
@@ -616,7 +620,8 @@ namespace EldeNia.Tests
             Assert.Equal("9th Grade", ui.App.Database.GetSingleValue("select l.description from person p join lookup l on l.lookupid = p.schoolgradeid where p.familynumber = @p0 and p.firstname = 'Tom'", family));
             Assert.Equal(1, Count(ui, "select count(*) from persongroup pg join person p on p.personid = pg.personid join groups g on g.groupid = pg.groupid where p.familynumber = @p0 and g.description = @p1", family, school));
             Assert.Equal(3, listed);
-            Assert.Empty(ui.Messages);
+            Assert.False(finishWithUnsavedChild);
+            Assert.Contains("First Name is required", Assert.Single(ui.Messages));
         }
     }
 }

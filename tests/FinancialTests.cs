@@ -181,8 +181,8 @@ namespace EldeNia.Tests
         public void DepositsCloseUnderTheScannedSlipTakeThePickedBankDateAndShowTheirDetails()
         {
             int stage = 0, depositId = 0;
-            cGivingRecord gift = null;
-            string slip = U("slip-"), breakout = null;
+            cGivingRecord gift = null, second = null;
+            string slip = U("slip-"), slip2 = U("slip-"), breakout = null, leftover = null;
             var bankDate = DateTime.Today.AddDays(-2);
             List<string> details = null;
             var ui = Run("mnuFinancialProcessDeposit", app => gift = Gift(app, Unit(app, Person(app, U("Dep"), "Ann").PersonId), DateTime.Today, 55m), (f, app) =>
@@ -204,11 +204,29 @@ namespace EldeNia.Tests
                 if (f is fDatePicker) { F<MonthCalendar>(f, "calMain").SetDate(bankDate); stage = 5; Click(f, "btnOK"); return true; }
                 if (f is fDeposits && stage == 5) { SelectRow(f, "grvResults", 0, depositId); stage = 6; Press(f, "btnDetails"); return true; }
                 if (f is fDepositDetails) { details = Column(f, "grvResults", 0); stage = 7; f.Close(); return true; }
-                if (f is fDeposits && stage == 7) { f.Close(); return true; }
+                if (f is fDeposits && stage == 7) { second = Gift(app, gift.GivingUnitId, DateTime.Today, 15m); stage = 8; Press(f, "btnAdd"); return true; }
+                if (f is fYesNo && stage == 8) { stage = 9; Click(f, "btnYes"); return true; }
+                if (f is fDeposits && stage == 9)
+                {
+                    stage = 10;
+                    // The scan box shows once Add has finished, which may be after this step starts.
+                    Action scan = null;
+                    scan = () =>
+                    {
+                        if (!F<TextBox>(f, "txtScan").Visible) { Later(f, scan); return; }
+                        leftover = F<TextBox>(f, "txtScan").Text;
+                        Scan(f, "txtScan", slip2);
+                        f.Close();
+                    };
+                    scan();
+                    return true;
+                }
                 return false;
             });
             Assert.Empty(ui.Messages);
             Assert.Equal(depositId, Load(ui, gift.GivingRecordId).DepositId);
+            Assert.Equal("", leftover);
+            Assert.Equal(Q(ui, "select depositid from deposit where slipnumber = @p0", slip2.ToUpper()), Load(ui, second.GivingRecordId).DepositId);
             Assert.Equal(bankDate, Convert.ToDateTime(Q(ui, "select depositdate from deposit where depositid = @p0", depositId)));
             Assert.Contains("General Fund", breakout);
             Assert.Contains(gift.GivingRecordId.ToString(), details);

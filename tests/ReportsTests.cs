@@ -38,7 +38,7 @@ namespace EldeNia.Tests
             int inter = app.Lookups.IntersectionId, y = DateTime.Today.Year;
 
             var f1 = Family(app, "Rptalder", "5551230001");
-            int adam = Person(app, f1, "Adam", true, street: "1 Alder Lane");
+            int adam = Person(app, f1, "Adam", true, street: "1 Alder Lane {Rear}");
             Person(app, f1, "Beth", true);
             Cara = Person(app, f1, "Cara", false, C1, SG1, new DateTime(y - 4, 5, 10));
             Dan = Person(app, f1, "Dan", false, C2, SG2, new DateTime(y - 11, 5, 20));
@@ -294,7 +294,7 @@ namespace EldeNia.Tests
             }));
             Assert.Contains("Rptalder, Dan", html);
             Assert.Contains(Row("X", "X", "", "", "X", "X"), html);
-            Assert.Contains("1 Alder Lane", html);
+            Assert.Contains("1 Alder Lane {Rear}", html);
             Assert.DoesNotContain("Hal", html);
             Assert.DoesNotContain("Cara", html);
             Assert.Contains("1 Child Listed", html);

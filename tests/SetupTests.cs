@@ -227,17 +227,22 @@ namespace EldeNia.Tests
             {
                 if (f is fMain) Main(f, n, "mnuSetupClasses");
                 else if (f is fClasses) { if (n == 1) Click(f, "btnAdd"); else f.Close(); }
-                else if (f is fClass)
+                else if (f is fClass && n == 1)
                 {
                     UiDriver.Find<OCDTextControl>(f, "txtDescription").Focus();
-                    UiDriver.Keys(f, () => Click(f, "btnSave"), "type \"" + name + "\"", "key Tab Tab space Tab", "type 4", "key Tab", "type 5",
+                    UiDriver.Keys(f, () => Click(f, "btnSave"), "type \"" + name + "\"", "key Tab Tab space Tab", "type 4.5", "key Tab", "type 5",
                         "key Tab", "type 1", "key Tab", "type 7", "key Tab Tab", "type 12", "key Tab");
+                }
+                else if (f is fClass)
+                {
+                    UiDriver.Find<OCDTextControl>(f, "txtLowAge").Focus();
+                    UiDriver.Keys(f, () => Click(f, "btnSave"), "key ctrl+a", "type 4", "key Tab");
                 }
             });
             var c = ui.App.ClassManager.GetRecord(new cClass("admin") { ClassId = Scalar("select classid from class where description = @p0", name) });
             Assert.Equal(new[] { 4, 5, 1, 7, 12 }, new[] { c.LowAge, c.HighAge, c.AutoPrintCopies, c.SortOrder, c.ClassroomCapacity });
             Assert.True(c.InUse);
-            Assert.Empty(ui.Messages);
+            Assert.Equal(new[] { "Please enter whole numbers in the numeric fields." }, ui.Messages);
         }
 
         [Fact]
