@@ -922,11 +922,11 @@ namespace EldeNia.Forms
             // Get mailing lable info from the first address, if it's set up
             if (grvAddresses.Rows.Count > 0)
             {
-                streetLine1 = grvAddresses.Rows[0].Cells[2].Value.ToString();
-                streetLine2 = grvAddresses.Rows[0].Cells[3].Value.ToString();
-                city = grvAddresses.Rows[0].Cells[4].Value.ToString();
-                state = grvAddresses.Rows[0].Cells[5].Value.ToString();
-                zip = grvAddresses.Rows[0].Cells[6].Value.ToString();
+                streetLine1 = grvAddresses.Rows[0].Cells[_Address1Col].Value.ToString();
+                streetLine2 = grvAddresses.Rows[0].Cells[_Address2Col].Value.ToString();
+                city = grvAddresses.Rows[0].Cells[_AddressCityCol].Value.ToString();
+                state = grvAddresses.Rows[0].Cells[_AddressStateCol].Value.ToString();
+                zip = grvAddresses.Rows[0].Cells[_AddressZipCol].Value.ToString();
             }
 
             StringBuilder sb = new StringBuilder(200);

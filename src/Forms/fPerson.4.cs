@@ -57,8 +57,8 @@ namespace EldeNia.Forms
 
             if (row != null)
             {
-                int recordId = Convert.ToInt32(row.Cells[0].Value.ToString());
-                string displayString = string.Format("Address : {0}, {1} {2}", row.Cells[2].Value.ToString(), row.Cells[2].Value.ToString(), row.Cells[4].Value.ToString());
+                int recordId = Convert.ToInt32(row.Cells[_AddressIdCol].Value.ToString());
+                string displayString = string.Format("Address : {0}, {1} {2}", row.Cells[_Address1Col].Value.ToString(), row.Cells[_Address1Col].Value.ToString(), row.Cells[_AddressCityCol].Value.ToString());
 
                 DataTable dt = _App.AuditTrailHistory.GetAuditHistoryRecords(recordId, "tblAddress");
                 this._App.AuditTrailHistory.ShowAuditHistoryRecords(dt, displayString);
@@ -401,9 +401,9 @@ namespace EldeNia.Forms
             // With no address selected, only the prefix is opened.
             if (row != null)
             {
-                string[] words = row.Cells[2].Value.ToString().Trim().Split(" ".ToCharArray());
+                string[] words = row.Cells[_Address1Col].Value.ToString().Trim().Split(" ".ToCharArray());
 
-                string[] streetWords = row.Cells[3].Value.ToString().Trim().Split(" ".ToCharArray());
+                string[] streetWords = row.Cells[_Address2Col].Value.ToString().Trim().Split(" ".ToCharArray());
 
                 string nextWord = string.Empty;
                 for (int i = 0; i <= words.GetUpperBound(0); i++)
@@ -424,23 +424,23 @@ namespace EldeNia.Forms
                     }
                 }
 
-                if (row.Cells[4].Value.ToString().Trim().Length > 0)  //City
+                if (row.Cells[_AddressCityCol].Value.ToString().Trim().Length > 0)  //City
                 {
                     // The city is not split into words. Doubled spaces are reduced, but single
                     // spaces inside the city are kept as they are.
-                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[4].Value.ToString().Replace("  ", " ").ToUpper());
+                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[_AddressCityCol].Value.ToString().Replace("  ", " ").ToUpper());
                     nextWord = "+";
                 }
 
-                if (row.Cells[5].ToString().Trim().Length > 0)  //State
+                if (row.Cells[_AddressStateCol].ToString().Trim().Length > 0)  //State
                 {
-                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[5].Value.ToString().Trim().ToUpper());
+                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[_AddressStateCol].Value.ToString().Trim().ToUpper());
                     nextWord = "+";
                 }
 
-                if (row.Cells[6].ToString().Trim().Length > 0) //Postal Code
+                if (row.Cells[_AddressZipCol].ToString().Trim().Length > 0) //Postal Code
                 {
-                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[6].Value.ToString().Trim().ToUpper());
+                    sb.AppendFormat("{0}{1}", nextWord, row.Cells[_AddressZipCol].Value.ToString().Trim().ToUpper());
                 }
             }
 
@@ -640,31 +640,31 @@ namespace EldeNia.Forms
                 sb.Append(formattedName());
                 sb.Append(" ");
 
-                word = row.Cells[2].Value.ToString().Trim();
+                word = row.Cells[_Address1Col].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
                     sb.AppendFormat("{0} ", word);
                 }
 
-                word = row.Cells[3].Value.ToString().Trim();
+                word = row.Cells[_Address2Col].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
                     sb.AppendFormat("{0} ", word);
                 }
 
-                word = row.Cells[4].Value.ToString().Trim();
+                word = row.Cells[_AddressCityCol].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
                     sb.AppendFormat("{0} ", word);
                 }
 
-                word = row.Cells[5].Value.ToString().Trim();
+                word = row.Cells[_AddressStateCol].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
                     sb.AppendFormat("{0} ", word);
                 }
 
-                word = row.Cells[6].Value.ToString().Trim();
+                word = row.Cells[_AddressZipCol].Value.ToString().Trim();
                 if (word.Length > 0)
                 {
                     sb.Append(word);
