@@ -216,14 +216,14 @@ namespace EldeNia.Controls
             {
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
-                Rectangle rectShadow = new Rectangle(0, 0, this.Width - offset - 1, this.Height - offset - 1);
-                Rectangle rectPanel = new Rectangle(offset, offset, this.Width - offset - 1, this.Height - offset - 1);
+                Rectangle rectPanel = new Rectangle(0, 0, this.Width - offset - 1, this.Height - offset - 1);
+                Rectangle rectShadow = new Rectangle(offset, offset, this.Width - offset - 1, this.Height - offset - 1);
 
-                // The names are crossed. pathShadow follows rectPanel, which is shifted by the
-                // offset, and pathPanel follows rectShadow at the origin, so the shadow sits
-                // behind the body, down and to the right.
-                GraphicsPath pathShadow = GetRoundPath(rectPanel, depth);
-                GraphicsPath pathPanel = GetRoundPath(rectShadow, depth);
+                // pathShadow follows rectShadow, which is shifted by the offset, and pathPanel
+                // follows rectPanel at the origin, so the shadow sits behind the body, down and
+                // to the right.
+                GraphicsPath pathShadow = GetRoundPath(rectShadow, depth);
+                GraphicsPath pathPanel = GetRoundPath(rectPanel, depth);
 
                 // PathGradientBrush needs a path with area, so the shadow is only drawn when the
                 // corner depth is above zero. A square-cornered panel gets no shadow.
@@ -245,7 +245,7 @@ namespace EldeNia.Controls
                     }
                 }
 
-                LinearGradientBrush gradient = new LinearGradientBrush(rectShadow,
+                LinearGradientBrush gradient = new LinearGradientBrush(rectPanel,
                     GradientStartColor,
                     GradientEndColor,
                     LinearGradientMode.BackwardDiagonal);
@@ -267,17 +267,17 @@ namespace EldeNia.Controls
                 // the top CaptionHeight pixels.
                 if (CaptionHeight > 0)
                 {
-                    // rectShadow and pathPanel are reused here for the caption band, which spans
+                    // rectPanel and pathPanel are reused here for the caption band, which spans
                     // the body width and CaptionHeight. Because it is rounded at all four corners,
                     // its lower corners are rounded too.
-                    rectShadow = new Rectangle(0, 0, this.Width - offset - 1, _captionHeight);
+                    rectPanel = new Rectangle(0, 0, this.Width - offset - 1, _captionHeight);
                     pathPanel.Dispose();
-                    pathPanel = GetRoundPath(rectShadow, depth);
+                    pathPanel = GetRoundPath(rectPanel, depth);
 
                     // The start and end colours are the same, so this linear gradient paints a
                     // single solid colour.
                     gradient.Dispose();
-                    gradient = new LinearGradientBrush(rectShadow,
+                    gradient = new LinearGradientBrush(rectPanel,
                         _captionBackColor,
                         _captionBackColor,
                         LinearGradientMode.Vertical);
