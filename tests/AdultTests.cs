@@ -11,7 +11,7 @@ using Xunit;
 namespace EldeNia.Tests
 {
     /// <summary>
-    /// Adult check-in and adult small groups (issue 6), each job from the main window.
+    /// Adult check-in and adult small groups, each job from the main window.
     /// </summary>
     public class AdultTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace EldeNia.Tests
 {
     /// <summary>
-    /// Financials (issue 7), each job from the main window. People, families, giving units and the
+    /// Financials, each job from the main window. People, families, giving units and the
     /// gifts a job only reads are entered through the business layer.
     /// </summary>
     public class FinancialTests
@@ -510,7 +510,7 @@ namespace EldeNia.Tests
             {
                 if (!(f is fPrintStatements)) return !(f is fMain) && PickFile(f, exe);
                 SelectRow(f, "grvNoEmail", 0, unit);
-                // Printing hands the PDF to the desktop's print verb, which this Mono refuses (issue 2).
+                // Printing hands the PDF to the desktop's print verb, which this Mono refuses.
                 try { Click(f, "btnPrint"); } catch (System.ComponentModel.Win32Exception) { }
                 f.Close();
                 return true;
