@@ -207,6 +207,7 @@ namespace EldeNia.Forms
         b = new LinearGradientBrush(r, _App.Settings.ChoosenFormColor, Color.White, LinearGradientMode.Horizontal);
       }
       e.Graphics.FillRectangle(b, r);
+      b.Dispose();
       e.Dispose();
     }
     public string OSVersion
