@@ -147,19 +147,17 @@ namespace EldeNia.Forms
             {
                 // Example: caption "Attendance for Family # 1234" yields "1234".
                 string familyNumber = this.Text.Substring(this.Text.LastIndexOf("#") + 1).Trim();
-                // Uses literal indexes 2 and 1, the same as _ParentFirstNameCol and
-                // _ParentLastNameCol.
-                string parentName = string.Format("{0} {1}", dr.Cells[2].Value, dr.Cells[1].Value);
+                string parentName = string.Format("{0} {1}", dr.Cells[_ParentFirstNameCol].Value, dr.Cells[_ParentLastNameCol].Value);
                 StringBuilder sbChildren = new StringBuilder(300);
                 string childName = string.Empty;
                 string smallGroup = string.Empty;
 
                 for (int i = 0; i < grvChildren.Rows.Count; i++)
                 {
-                    childName = grvChildren.Rows[i].Cells[2].Value.ToString() + ' ' + grvChildren.Rows[i].Cells[1].Value.ToString();
-                    // Index 8 is _ChildClassCol, not _ChildSmallGroupCol; underscores become
-                    // spaces for printing.
-                    smallGroup = grvChildren.Rows[i].Cells[8].Value.ToString().Replace('_', ' ');
+                    childName = grvChildren.Rows[i].Cells[_ChildFirstNameCol].Value.ToString() + ' ' + grvChildren.Rows[i].Cells[_ChildLastNameCol].Value.ToString();
+                    // The class is read here, not the small group; underscores become spaces for
+                    // printing.
+                    smallGroup = grvChildren.Rows[i].Cells[_ChildClassCol].Value.ToString().Replace('_', ' ');
                     // A child with several service rows is listed once, matched by substring, so a
                     // name contained in an earlier line is also skipped.
                     if (sbChildren.ToString().IndexOf(childName) < 0)
