@@ -415,10 +415,8 @@ namespace EldeNia.Forms
 			DataGridViewRow row = _App.FormUtils.GetSelectedRow(grvResults);
 			if (row != null)
 			{
-				// Columns 0 and 1 are the ID and description, the same as _IDCol and
-				// _DescriptionCol.
-				Int32 selectedItemID = Convert.ToInt32(row.Cells[0].Value.ToString());
-				string auditTitle = string.Format("Time of Day : {0}", row.Cells[1].Value.ToString());
+				Int32 selectedItemID = Convert.ToInt32(row.Cells[_IDCol].Value.ToString());
+				string auditTitle = string.Format("Time of Day : {0}", row.Cells[_DescriptionCol].Value.ToString());
 				// Audit history is looked up by record ID and the table name of this entity.
 				System.Data.DataTable result = _App.AuditTrailHistory.GetAuditHistoryRecords(selectedItemID, "tblAdultSmallGroupTimeOfDay");
 				_App.AuditTrailHistory.ShowAuditHistoryRecords(result, auditTitle);

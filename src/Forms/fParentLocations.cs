@@ -397,9 +397,8 @@ namespace EldeNia.Forms
            DataGridViewRow row = _App.FormUtils.GetSelectedRow(grvResults);
             if (row != null)
             {
-                // Column 0 is the id column, the same as _IdCol; the id and table name pick this
-                // record's audit trail.
-                int selectedParentLocationId = Convert.ToInt32(row.Cells[0].Value.ToString());
+                // The id and table name pick this record's audit trail.
+                int selectedParentLocationId = Convert.ToInt32(row.Cells[_IdCol].Value.ToString());
                 string caption = string.Format("Parent Location : {0}",
                                                row.Cells[_DescriptionCol].Value.ToString());
                 DataTable table = _App.AuditTrailHistory.GetAuditHistoryRecords(selectedParentLocationId,
