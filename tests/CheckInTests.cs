@@ -307,11 +307,7 @@ namespace EldeNia.Tests
             Text(f, "txtZip", zip);
             if (f.DialogResult != DialogResult.None) return;
             Click(f, "btnNext");
-            Click(f, "btnAdd");
-            Text(f, "txtFirstName", "Noa" + u);
-            Pick(f, "cboChildGender", "Male");
-            Pick(f, "cboClass", "Class " + u);
-            UiDriver.Find<EldeNia.Controls.OCDCalendar>(f, "dtpBirthdate").Value = new DateTime(2018, 5, 6);
+            AddChild(f, "Noa" + u);
             if (guest)
             {
                 Check(f, "chkGuest");
@@ -320,6 +316,16 @@ namespace EldeNia.Tests
             }
             Click(f, "btnNext");
             Click(f, "btnFinish");
+        }
+
+        /// <summary>On a family wizard's children step: Add, then a boy born 2018 in the test's class.</summary>
+        void AddChild(Form f, string first)
+        {
+            Click(f, "btnAdd");
+            Text(f, "txtFirstName", first);
+            Pick(f, "cboChildGender", "Male");
+            Pick(f, "cboClass", "Class " + u);
+            UiDriver.Find<EldeNia.Controls.OCDCalendar>(f, "dtpBirthdate").Value = new DateTime(2018, 5, 6);
         }
 
         [Fact]
@@ -417,6 +423,32 @@ namespace EldeNia.Tests
             Assert.Equal("Patty", cell);
             Assert.Equal(1, Int("select count(*) from person where familynumber = @p0 and firstname = 'Patty'", fam));
             Assert.Equal(0, Int("select count(*) from workflow where trim(familynumber) = @p0 and description like '%(Child Class change)%'", fam.ToString()));
+        }
+
+        [Fact]
+        public void EditFamilySavesNoNewChildThatWasDeletedBeforeFinish()
+        {
+            Run(() => { Family(); Sql("update person set checkinrights = true where familynumber = @p0", fam); }, (f, n) =>
+            {
+                if (f is fMain) Main(f, n, "mnuCMCheckIn");
+                else if (f is fCheckIn && n == 1) { Text(f, "txtSearch", fam.ToString()); Click(f, "btnFind"); Click(f, "btnEditFamily"); }
+                else if (f is fCheckIn) f.Close();
+                else if (f is fEditFamilyWizard && n == 1)
+                {
+                    Click(f, "btnNext");
+                    Click(f, "btnNext");
+                    AddChild(f, "Zoe" + u);
+                    Click(f, "btnNext");
+                    SelectRow(Grid(f, "grvChildren"), "FirstName", "Zoe" + u);
+                    Click(f, "btnDelete");
+                    Click(f, "btnFinish");
+                }
+                else if (f is fEditFamilyWizard) f.Close();
+            });
+            Assert.Equal(new[] { "We would really like to have an address!" }, ui.Messages);
+            Assert.Contains("Delete this child - are you absolutely sure?", questions);
+            Assert.Equal(0, Int("select count(*) from person where firstname = @p0", "Zoe" + u));
+            Assert.Equal(1, Int("select count(*) from person where personid = @p0", child));
         }
 
         [Fact]

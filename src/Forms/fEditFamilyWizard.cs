@@ -852,9 +852,9 @@ namespace EldeNia.Forms
                         }
                     }
                 }
-                else
+                else if (this.grvChildren.Rows[row].Visible)
                 {
-                    // NEW Child
+                    // NEW Child (a new row deleted before Finish is hidden and skipped)
 
                     // insert the Person record with Person/Family record
                     updPerson = new cPerson(this._App.Settings.CheckInUserInitials);
