@@ -115,11 +115,12 @@ namespace OCDBusinessData
         /// The children (relation Child or Guest) of a family for the edit-family wizard: ChildId
         /// through BirthDate, twelve
         /// columns in the order the form's grid has them. Youth check-in shows the children's
-        /// school grade in place of the class.
+        /// school grade in place of the class. The allergy ids follow the allergy list's order (by
+        /// description), the order in which the form gathers the ticked ones.
         /// </summary>
         public DataTable GetChildrenForCheckInEdit(string familyNumber, bool youthCheckIn)
         {
-            string allergyIds = "coalesce((select string_agg(pg.groupid::text, ',' order by pg.groupid) from persongroup pg join groups g on g.groupid = pg.groupid join grouptype gt on gt.grouptypeid = g.grouptypeid where pg.personid = p.personid and gt.codekey = 'Allergy'), '')";
+            string allergyIds = "coalesce((select string_agg(pg.groupid::text, ',' order by g.description) from persongroup pg join groups g on g.groupid = pg.groupid join grouptype gt on gt.grouptypeid = g.grouptypeid where pg.personid = p.personid and gt.codekey = 'Allergy'), '')";
             string allergies = "coalesce((select string_agg(g.description, ', ' order by pg.groupid) from persongroup pg join groups g on g.groupid = pg.groupid join grouptype gt on gt.grouptypeid = g.grouptypeid where pg.personid = p.personid and gt.codekey = 'Allergy'), '')";
             string classId = youthCheckIn ? "p.schoolgradeid" : "p.classid";
             string className = youthCheckIn ? "coalesce((select description from lookup where lookupid = p.schoolgradeid), '')" : "coalesce((select description from class where classid = p.classid), '')";

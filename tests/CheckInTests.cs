@@ -426,9 +426,14 @@ namespace EldeNia.Tests
         }
 
         [Fact]
-        public void EditFamilySavesNoNewChildThatWasDeletedBeforeFinish()
+        public void EditFamilySavesTheChildrenAsEditedAndNoNewChildDeletedBeforeFinish()
         {
-            Run(() => { Family(); Sql("update person set checkinrights = true where familynumber = @p0", fam); }, (f, n) =>
+            Run(() =>
+            {
+                Family();
+                Sql("update person set checkinrights = true where familynumber = @p0", fam);
+                Sql("insert into persongroup (personid, groupid) select @p0, g.groupid from groups g join grouptype gt on gt.grouptypeid = g.grouptypeid where gt.codekey = 'Allergy'", child);
+            }, (f, n) =>
             {
                 if (f is fMain) Main(f, n, "mnuCMCheckIn");
                 else if (f is fCheckIn && n == 1) { Text(f, "txtSearch", fam.ToString()); Click(f, "btnFind"); Click(f, "btnEditFamily"); }
@@ -436,6 +441,12 @@ namespace EldeNia.Tests
                 else if (f is fEditFamilyWizard && n == 1)
                 {
                     Click(f, "btnNext");
+                    Click(f, "btnNext");
+                    SelectRow(Grid(f, "grvChildren"), "FirstName", "Kim" + u);
+                    Click(f, "btnChange");
+                    UiDriver.Find<TextBox>(f, "txtPreferredName").Text = "Kimmy";
+                    Click(f, "btnNext");
+                    AddChild(f, "Ivy" + u);
                     Click(f, "btnNext");
                     AddChild(f, "Zoe" + u);
                     Click(f, "btnNext");
@@ -448,7 +459,9 @@ namespace EldeNia.Tests
             Assert.Equal(new[] { "We would really like to have an address!" }, ui.Messages);
             Assert.Contains("Delete this child - are you absolutely sure?", questions);
             Assert.Equal(0, Int("select count(*) from person where firstname = @p0", "Zoe" + u));
-            Assert.Equal(1, Int("select count(*) from person where personid = @p0", child));
+            Assert.Equal("Kimmy", Kim("nickname"));
+            Assert.Equal("", Sql("select nickname from person where firstname = @p0", "Ivy" + u));
+            Assert.Equal(0, Int("select count(*) from workflow where trim(familynumber) = @p0 and description like '%(Child allergy change)%'", fam.ToString()));
         }
 
         [Fact]

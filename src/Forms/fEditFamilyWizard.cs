@@ -1308,6 +1308,7 @@ namespace EldeNia.Forms
         {
             this.txtLastName.Text = string.Empty;
             this.txtFirstName.Text = string.Empty;
+            this.txtPreferredName.Text = string.Empty;
             // Index 0 is used for gender and class, so both combos must have items before
             // clearChildEdit is called.
             this.cboChildGender.SelectedIndex = 0;
