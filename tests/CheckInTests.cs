@@ -444,7 +444,7 @@ namespace EldeNia.Tests
                     Click(f, "btnNext");
                     SelectRow(Grid(f, "grvChildren"), "FirstName", "Kim" + u);
                     Click(f, "btnChange");
-                    UiDriver.Find<TextBox>(f, "txtPreferredName").Text = "Kimmy";
+                    Text(f, "txtPreferredName", "Kimmy");
                     Click(f, "btnNext");
                     AddChild(f, "Ivy" + u);
                     Click(f, "btnNext");
